@@ -1,0 +1,28 @@
+#region namespaces
+using System;
+using System.Collections;
+using System.IO;
+#endregion
+
+namespace JALTETRA.WAR.DAL
+{
+    public class CompareFileByDate : IComparer
+    {
+        #region methods
+        /// <summary>
+        /// To compare two files by their creation time.
+        /// </summary>
+        /// <param name="pobjFirst"></param>
+        /// <param name="pobjSecond"></param>
+        /// <returns></returns>
+        int IComparer.Compare(object pobjFirst, object pobjSecond)
+        {
+            FileInfo firstFile = (FileInfo)pobjFirst;
+            FileInfo secondFile = (FileInfo)pobjSecond;
+            DateTime firstCreation = firstFile.CreationTime;
+            DateTime secondCreation = secondFile.CreationTime;
+            return DateTime.Compare(firstCreation, secondCreation);
+        }
+        #endregion
+    }
+}
