@@ -223,7 +223,7 @@ namespace JALTETRA.WAR.Controller
                             newSch.SchDesc = sch.SchDesc;
                             newSch.Runtime = DateTime.Now.AddSeconds(10);
                             newSch.RunDate = DateTime.Now;
-                            newSch.Frequency = Enumerations.BLEnumFrequency.Once;
+                            newSch.Frequency = Enumerations.BLEnumFrequency.Single;
                             newSch.DayOfWeek = sch.DayOfWeek;
                             newSch.ServerIP = sch.ServerIP;
                             newSch.ServerPort = sch.ServerPort;

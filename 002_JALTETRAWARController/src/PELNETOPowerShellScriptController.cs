@@ -71,9 +71,8 @@ namespace JALTETRA.WAR.Controller
          {
              try
              {
-                 // The path is joined with a backslash, so a folder that already ends in one gives
-                 // a doubled separator.
-                 string FilePath = pstrFilePath + "\\" + pstrFilename;
+                 // The folder and the file name are joined with the platform's separator.
+                 string FilePath = System.IO.Path.Combine(pstrFilePath, pstrFilename);
                  System.Text.Encoding enc = GetEncoding(FilePath);
                  string output = System.IO.File.ReadAllText(FilePath, enc);
                  return output;

@@ -21,7 +21,7 @@ namespace JALTETRA.WAR.Helper
 
         /// <summary>
         /// If the registry lookup fails the base path is empty, so this yields the relative path
-        /// "config\WAR.cfg".
+        /// "config\WAR.cfg" ("config/WAR.cfg" off Windows).
         /// </summary>
         public string CONFIGFILEPath
         {
@@ -30,7 +30,7 @@ namespace JALTETRA.WAR.Helper
                 // Nothing is inserted between the install path and "config", so the registry value
                 // must already end with a backslash.
                 String strProgramBasePath = Get_LTA_SMF_Path() + "config"; // LTA configuration directory
-                return strProgramBasePath + @"\" + PELNETOHelper.ENCRYPTEDCONFIGFILENAME;
+                return Path.Combine(strProgramBasePath, PELNETOHelper.ENCRYPTEDCONFIGFILENAME);
             }
         }
 
@@ -110,7 +110,7 @@ namespace JALTETRA.WAR.Helper
         {
             try
             {
-                string strFinalFileName = pstrFilePath + @"\" + pstrFilename;
+                string strFinalFileName = Path.Combine(pstrFilePath, pstrFilename);
                 // The file is opened once to sniff its byte order mark and again to read it.
                 System.Text.Encoding enc = PELNETOHelper.GetEncoding(strFinalFileName);
                 string strFileContents = System.IO.File.ReadAllText(strFinalFileName, enc);

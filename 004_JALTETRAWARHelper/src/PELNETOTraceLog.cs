@@ -65,8 +65,8 @@ namespace JALTETRA.WAR.Helper
             //
 			strAppPath   = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
 			// Drops the last path segment: "C:\App\bin" gives "C:\App".
-			strTraceLogsPath = strAppPath.Substring(0,strAppPath.LastIndexOf("\\",strAppPath.Length-1));
-			mstrTraceLogsPath = strTraceLogsPath+@"\TraceLogs";
+			strTraceLogsPath = Path.GetDirectoryName(strAppPath);
+			mstrTraceLogsPath = Path.Combine(strTraceLogsPath, "TraceLogs");
 
             try
             {
@@ -187,15 +187,15 @@ namespace JALTETRA.WAR.Helper
             // Here I build the full path to the server's executable
             //
 			strAppPath   = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
-			strTraceLogsPath = strAppPath.Substring(0,strAppPath.LastIndexOf("\\",strAppPath.Length-1));
-			mstrTraceLogsPath = strTraceLogsPath+@"\TraceLogs";
+			strTraceLogsPath = Path.GetDirectoryName(strAppPath);
+			mstrTraceLogsPath = Path.Combine(strTraceLogsPath, "TraceLogs");
 
             try
             {
                 // An unreadable or missing file jumps to the outer catch and keeps the current
                 // level and lifetime.
-                xmlDoc.Load(strAppPath + @"\ZENRENOService.exe.config");
-                PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE,strAppPath + @"\ZENRENOService.exe.config", System.Diagnostics.EventLogEntryType.Information, 5000);
+                xmlDoc.Load(Path.Combine(strAppPath, "ZENRENOService.exe.config"));
+                PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE,Path.Combine(strAppPath, "ZENRENOService.exe.config"), System.Diagnostics.EventLogEntryType.Information, 5000);
                 try
                 {
                     System.Xml.XmlNode xmlNodeAppSettings = xmlDoc.SelectSingleNode("configuration/appSettings");
@@ -415,10 +415,10 @@ namespace JALTETRA.WAR.Helper
                     //
                     // Let's check wagain to make sure that we are uniquely identifialbe
                     //
-                    while(File.Exists(mstrTraceLogsPath + @"\" + 
+                    while(File.Exists(Path.Combine(mstrTraceLogsPath, 
                                       strLogFileName   + 
                                       strDateTimeCreated    +  
-                                      strLogFileExtension))
+                                      strLogFileExtension)))
                     {
                         // Stamps have one-second resolution, so this waits for the next second.
                         Thread.Sleep(1000); // Just wait 1 sec ond and try again
@@ -428,14 +428,14 @@ namespace JALTETRA.WAR.Helper
 
                     try
                     {
-                        stream = File.Create(mstrTraceLogsPath + @"\" + 
+                        stream = File.Create(Path.Combine(mstrTraceLogsPath, 
                                              strLogFileName    + 
                                              strDateTimeCreated     + 
-                                             strLogFileExtension);
-                        mstrCurrentTraceLogFileNameAndPath = mstrTraceLogsPath  + @"\" + 
+                                             strLogFileExtension));
+                        mstrCurrentTraceLogFileNameAndPath = Path.Combine(mstrTraceLogsPath, 
                                                              strLogFileName     + 
                                                              strDateTimeCreated +   
-                                                             strLogFileExtension;
+                                                             strLogFileExtension);
                     }
                     catch
                     {

@@ -1,0 +1,90 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Text;
+using JALTETRA.WAR.Controller;
+using JALTETRA.WAR.Helper;
+using Xunit;
+
+namespace JALTETRA.Tests
+{
+    public class HelperTests
+    {
+        [Fact]
+        public void ZenrenoLogWritesLinesIntoTraceLogs()
+        {
+            string line = "trace line " + Guid.NewGuid();
+            ZENRENOLog.Log(line, TraceLevel.Info);
+
+            string binFolder = Path.GetDirectoryName(Path.GetDirectoryName(typeof(ZENRENOLog).Assembly.Location));
+            string[] open = Directory.GetFiles(Path.Combine(binFolder, "TraceLogs"), "ZENRENO*.lo~");
+            Assert.Contains(open, f => ReadShared(f).Contains(" -- " + line));
+        }
+
+        static string ReadShared(string path)
+        {
+            using (StreamReader reader = new StreamReader(new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+            {
+                return reader.ReadToEnd();
+            }
+        }
+
+        [Fact]
+        public void ThreadSafeLinkListPopsInPushOrder()
+        {
+            PELNETOThreadSafeLinkList list = new PELNETOThreadSafeLinkList();
+            list.Push("a");
+            list.Push("b");
+            Assert.Equal("a", list.Pop());
+            list.Push("c");
+            Assert.Equal(new object[] { "b", "c", null }, new[] { list.Pop(), list.Pop(), list.Pop() });
+            Assert.Equal(0, list.Count);
+        }
+
+        [Fact]
+        public void ScriptReadersFollowTheByteOrderMark()
+        {
+            string folder = TestData.NewFolder();
+            string text = "\"Grüße\" # ünïcode";
+            File.WriteAllText(Path.Combine(folder, "le.ps1"), text, Encoding.Unicode);
+            File.WriteAllText(Path.Combine(folder, "be.ps1"), text, Encoding.BigEndianUnicode);
+            File.WriteAllText(Path.Combine(folder, "u8.ps1"), text, new UTF8Encoding(true));
+
+            PELNETOHelper helper = new PELNETOHelper();
+            Assert.Equal(Encoding.Unicode, PELNETOHelper.GetEncoding(Path.Combine(folder, "le.ps1")));
+            Assert.Equal(Encoding.BigEndianUnicode, PELNETOPowerShellScriptController.GetEncoding(Path.Combine(folder, "be.ps1")));
+            foreach (string name in new[] { "le.ps1", "be.ps1", "u8.ps1" })
+            {
+                Assert.Equal(text, helper.ReadPowerShellScript(folder, name));
+                Assert.Equal(text, new PELNETOPowerShellScriptController(new NoScriptsView(), null).ReadPowerShellScript(folder, name));
+            }
+            Assert.Equal("", helper.ReadPowerShellScript(folder, "missing.ps1"));
+
+            string created = Path.Combine(folder, "config", PELNETOHelper.APPLYFILE);
+            Assert.False(helper.CreateFile(created));
+            Directory.CreateDirectory(Path.Combine(folder, "config"));
+            Assert.True(helper.CreateFile(created));
+            Assert.Equal(0, new FileInfo(created).Length);
+        }
+
+        [Fact]
+        public void ScriptDetailsAreTheTextBetweenTheTags()
+        {
+            PELNETOHelper helper = new PELNETOHelper();
+            Assert.Equal("\nAdds a number to the input.\n", helper.GetScriptDetails(TestData.ParamScript));
+            Assert.Equal("No Details available", helper.GetScriptDetails(TestData.PlainScript));
+            Assert.Equal("", helper.GetScriptDetails(".DESCRIPTION_START but no end"));
+        }
+
+        class NoScriptsView : IPowerShellScriptsView
+        {
+            public void SetController(PELNETOPowerShellScriptController controller) { }
+            public void ClearPSCList() { }
+            public void AddPowerShellScriptToList(JALTETRA.WAR.Model.TELLENORPowerShellScript psc) { }
+            public System.Collections.ArrayList GetSelectedPowerShellScripts() { return null; }
+            public void ClearPSCDetails() { }
+            public string SelectedPwrshellscriptAbout { get; set; }
+        }
+    }
+}
