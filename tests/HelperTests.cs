@@ -12,22 +12,17 @@ namespace JALTETRA.Tests
     public class HelperTests
     {
         [Fact]
-        public void ZenrenoLogWritesLinesIntoTraceLogs()
+        public void TraceLogWritesZenrenoLinesIntoTraceLogs()
         {
             string line = "trace line " + Guid.NewGuid();
-            ZENRENOLog.Log(line, TraceLevel.Info);
+            PELNETOTraceLog log = new PELNETOTraceLog("ZENRENO.log", new TraceSwitch("WARServiceTraceSwitch", "WAR Service"));
+            log.Log(line, TraceLevel.Info);
+            log.Dispose();
 
+            // The file is finished on Dispose: "ZENRENO<stamp>.lo~" becomes "ZENRENO<stamp>.log".
             string binFolder = Path.GetDirectoryName(Path.GetDirectoryName(typeof(ZENRENOLog).Assembly.Location));
-            string[] open = Directory.GetFiles(Path.Combine(binFolder, "TraceLogs"), "ZENRENO*.lo~");
-            Assert.Contains(open, f => ReadShared(f).Contains(" -- " + line));
-        }
-
-        static string ReadShared(string path)
-        {
-            using (StreamReader reader = new StreamReader(new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
-            {
-                return reader.ReadToEnd();
-            }
+            string[] logs = Directory.GetFiles(Path.Combine(binFolder, "TraceLogs"), "ZENRENO*.log");
+            Assert.Contains(logs, f => File.ReadAllText(f).Contains(" -- " + line));
         }
 
         [Fact]

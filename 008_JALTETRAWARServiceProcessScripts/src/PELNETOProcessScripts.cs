@@ -129,7 +129,7 @@ namespace JALTETRA.WAR.Service.ProcessScripts
                                 {
                                     foreach (TELLENORParameter prm in mudopwscript.PSParameters)
                                     {
-                                        if (prm.PSDataType== BLEnumPSDataType.PSBoolean)
+                                        if (prm.PSDataType== BLEnumPSDataType.Boolean)
                                         {
                                             powershell.AddParameter(prm.Key, Convert.ToBoolean(prm.Value));
                                         }
