@@ -1,0 +1,93 @@
+// Stand-in for System.Management.Automation: not the vendor's code; written from this project's
+// callers (PELNETOHelper.RunScript). The pipeline runs in ../PowerShellHost through HostProcess.
+using System;
+using System.Collections.ObjectModel;
+
+namespace System.Management.Automation.Runspaces
+{
+    public static class RunspaceFactory
+    {
+        public static Runspace CreateRunspace()
+        {
+            return new Runspace();
+        }
+    }
+
+    public class Runspace : IDisposable
+    {
+        internal Runspace()
+        {
+        }
+
+        public void Open()
+        {
+        }
+
+        public void Close()
+        {
+        }
+
+        public void Dispose()
+        {
+        }
+
+        public Pipeline CreatePipeline()
+        {
+            return new Pipeline();
+        }
+    }
+
+    public class CommandCollection
+    {
+        internal HostProcess Host = new HostProcess();
+
+        public void AddScript(string scriptContents)
+        {
+            Host.AddScript(scriptContents);
+        }
+
+        public void Add(string command)
+        {
+            Host.AddCommand(command);
+        }
+    }
+
+    public class PipelineReader<T>
+    {
+        internal Collection<ErrorRecord> Records = new Collection<ErrorRecord>();
+
+        public int Count { get { return Records.Count; } }
+
+        /// <summary>
+        /// Returns the error records read so far, as a Collection&lt;ErrorRecord&gt;, and empties the reader.
+        /// </summary>
+        public T Read()
+        {
+            Collection<ErrorRecord> all = Records;
+            Records = new Collection<ErrorRecord>();
+            return (T)(object)all;
+        }
+    }
+
+    public class Pipeline
+    {
+        internal Pipeline()
+        {
+        }
+
+        public CommandCollection Commands { get; } = new CommandCollection();
+
+        public PipelineReader<object> Error { get; } = new PipelineReader<object>();
+
+        /// <summary>
+        /// Runs the commands and returns their output; throws the terminating error, with the
+        /// error records in Error.
+        /// </summary>
+        public Collection<PSObject> Invoke()
+        {
+            Collection<PSObject> output = new Collection<PSObject>();
+            Commands.Host.Run(text => output.Add(new PSObject(text)), message => Error.Records.Add(new ErrorRecord(new Exception(message))));
+            return output;
+        }
+    }
+}
