@@ -311,8 +311,8 @@ namespace JALTETRA.WAR.Service.ProcessScripts
                 {
                     try
                     {
-                        // The client is reused across messages and rebuilt only when the host IP
-                        // changes. A port change alone keeps the existing client.
+                        // The client is reused across messages and rebuilt when the host IP or the
+                        // port changes.
                         if (mudoSchedule.OutputType == "UDP")
                         {
                             if (ludoclient == null)
@@ -326,7 +326,7 @@ namespace JALTETRA.WAR.Service.ProcessScripts
                                 facility = 1;
                                 level = 4;
                             }
-                            else if (ludoclient.HostIp != mudoSchedule.ServerIP)
+                            else if (ludoclient.HostIp != mudoSchedule.ServerIP || ludoclient.Port != Convert.ToInt32(mudoSchedule.ServerPort))
                             {
                                 ludoclient = new Client();
                                 ludoclient.Port = Convert.ToInt32(mudoSchedule.ServerPort);
@@ -344,7 +344,7 @@ namespace JALTETRA.WAR.Service.ProcessScripts
                                 ludoTCPClient.Port = Convert.ToInt32(mudoSchedule.ServerPort);
                                 ludoTCPClient.HostIp = mudoSchedule.ServerIP;
                             }
-                            else if (ludoTCPClient.HostIp != mudoSchedule.ServerIP)
+                            else if (ludoTCPClient.HostIp != mudoSchedule.ServerIP || ludoTCPClient.Port != Convert.ToInt32(mudoSchedule.ServerPort))
                             {
                                 ludoTCPClient = new TCPClient();
                                 ludoTCPClient.Port = Convert.ToInt32(mudoSchedule.ServerPort);
