@@ -19,7 +19,7 @@ namespace JALTETRA.WAR.Configure.UI
         PELNETOPowerShellScriptController _mudoPSCController;
         PELNETOConfigureController _mudoSCHController;
         /// <summary>
-        /// Until a path is set, all concatenated paths are relative, such as "config\WAR.xml".
+        /// Until a path is set, all paths built on it are relative, such as "config\WAR.xml" on Windows.
         /// </summary>
         string mstrSMFPath = "";
         public string SMFPath
@@ -294,7 +294,7 @@ namespace JALTETRA.WAR.Configure.UI
                         // Each call sleeps 10 ms plus 10 ms per existing row. Loading 20 schedules
                         // costs about 200 + 10·(1+…+20) = 2300 ms.
                         System.Threading.Thread.Sleep(10);
-                        if (Row.Cells[4].Value.ToString() == BLEnumStatus.FAILED.ToString())
+                        if (Row.Cells[4].Value.ToString() == BLEnumStatus.Failed.ToString())
                         {
                             Row.Appearance.BackColor = Color.Wheat;
                             Row.Appearance.BackColor2 = Color.LightCoral;
@@ -462,7 +462,7 @@ namespace JALTETRA.WAR.Configure.UI
                     case "RunNow":
                         // RunNow, Delete and Refresh act on WAR.xml, Apply uses Apply.cfg, and the
                         // watcher reacts to WAR.cfg.
-                        _mudoSCHController.RunNow(mstrSMFPath + "config\\WAR.xml");
+                        _mudoSCHController.RunNow(Path.Combine(mstrSMFPath + "config", "WAR.xml"));
                         System.Threading.Thread.Sleep(10);
                         ClickApply();
                         break;
@@ -480,10 +480,10 @@ namespace JALTETRA.WAR.Configure.UI
                             // The old watcher is removed before mstrSMFPath is overwritten, so
                             // only one watcher is live once the new one is created below.
                             DeleteWatcher(mstrSMFPath + "config");
-                            // A trailing backslash is added because every path here is built by
-                            // plain concatenation. For example, "D:\SMF" becomes "D:\SMF\", then
-                            // "D:\SMF\config\WAR.xml".
-                            txtSMFPath.Text = objConnect.SMFPath + "\\";
+                            // A trailing separator is added because every path here starts by
+                            // appending "config" to it. For example, on Windows "D:\SMF" becomes
+                            // "D:\SMF\", then "D:\SMF\config\WAR.xml".
+                            txtSMFPath.Text = objConnect.SMFPath + Path.DirectorySeparatorChar;
                             mstrSMFPath = txtSMFPath.Text;
                             CreateWatcher(mstrSMFPath + "config");
                             // The schedule list is reloaded in the background once the new folder
@@ -492,14 +492,14 @@ namespace JALTETRA.WAR.Configure.UI
                         }
                         break;
                     case "Delete":
-                        _mudoSCHController.DeleteSchedules(mstrSMFPath + "config\\WAR.xml");
+                        _mudoSCHController.DeleteSchedules(Path.Combine(mstrSMFPath + "config", "WAR.xml"));
                         break;
 
                     case "Exit":
                         Application.Exit();
                         break;
                     case "Refresh":
-                        _mudoSCHController.LoadSCHView(mstrSMFPath + "config\\WAR.xml");
+                        _mudoSCHController.LoadSCHView(Path.Combine(mstrSMFPath + "config", "WAR.xml"));
                         break;
                     case "ViewDetails":
                         // The panel and its splitter are hidden and shown together, so that no
@@ -546,7 +546,7 @@ namespace JALTETRA.WAR.Configure.UI
         {
             try
             {
-                if (_mudoSCHController.ApplyClicked(mstrSMFPath + "config\\Apply.cfg"))
+                if (_mudoSCHController.ApplyClicked(Path.Combine(mstrSMFPath + "config", "Apply.cfg")))
                 {
                     ultStatusBar.Text = "Successfully applied the changes.";
                 }
@@ -633,7 +633,7 @@ namespace JALTETRA.WAR.Configure.UI
             {
                 // This reloads straight from the watcher's thread, with none of the 2 second
                 // throttle that Changed has.
-                _mudoSCHController.LoadSCHView(mstrSMFPath + "config\\WAR.xml");
+                _mudoSCHController.LoadSCHView(Path.Combine(mstrSMFPath + "config", "WAR.xml"));
             }
             catch (Exception ex)
             {
@@ -666,7 +666,7 @@ namespace JALTETRA.WAR.Configure.UI
             try
             {
                 _mudoPSCController.LoadPSCView();
-                _mudoSCHController.LoadSCHView(mstrSMFPath + "config\\WAR.xml");
+                _mudoSCHController.LoadSCHView(Path.Combine(mstrSMFPath + "config", "WAR.xml"));
             }
             catch (Exception ex)
             {
@@ -676,7 +676,7 @@ namespace JALTETRA.WAR.Configure.UI
 
         private void backgroundWorker2_DoWork(object sender, DoWorkEventArgs e)
         {
-            _mudoSCHController.LoadSCHView(mstrSMFPath + "config\\WAR.xml");
+            _mudoSCHController.LoadSCHView(Path.Combine(mstrSMFPath + "config", "WAR.xml"));
         }
     }
 }
