@@ -176,12 +176,15 @@ namespace JALTETRA.Tests
         public void DailyAndWeeklyRunAtTheirTimeAndAPastSingleIsDropped()
         {
             DateTime at = DateTime.Now.AddSeconds(4);
+            TELLENORSchedule today = Schedule(3, BLEnumFrequency.Weekly, at.AddDays(-3), "Plain"), tomorrow = Schedule(4, BLEnumFrequency.Weekly, at, "Plain");
+            today.DayOfWeek = (BLEnumDayofWeek)(int)at.DayOfWeek;
+            tomorrow.DayOfWeek = (BLEnumDayofWeek)(int)at.AddDays(1).DayOfWeek;
             data.WritetoFile(WarXml, new ArrayList
             {
                 Schedule(1, BLEnumFrequency.Single, DateTime.Now.AddHours(-1), "Plain"),
                 Schedule(2, BLEnumFrequency.Daily, at.AddDays(-3), "Plain"),
-                Schedule(3, BLEnumFrequency.Weekly, at.AddDays(-7), "Plain"),
-                Schedule(4, BLEnumFrequency.Weekly, at.AddDays(-6), "Plain"),
+                today,
+                tomorrow,
             });
             service.Start();
             List<string> lines = Receive(2, 30);
@@ -189,8 +192,8 @@ namespace JALTETRA.Tests
             lines.AddRange(Receive(1, 2));
             Stop();
 
-            // Daily: that time today; Weekly: that time on the weekday of its date (today for 3,
-            // tomorrow for 4); a Single already past is dropped unrun.
+            // Daily: that time today; Weekly: that time on its day of week, whatever its date (today
+            // for 3, tomorrow for 4); a Single already past is dropped unrun.
             Assert.Equal(2, lines.Count);
             Assert.Equal(BLEnumStatus.Processed, Saved(2).Status);
             Assert.Equal(BLEnumStatus.Processed, Saved(3).Status);

@@ -473,8 +473,12 @@ namespace JALTETRA.WAR.Service.Manager
 				if (ludoSchedule.NextExecutionDateTime == DateTime.MinValue)
 				{
 					// Daily and weekly runs keep only the hour, minute and second of this value.
-					// Weekly runs also keep its day of week.
+					// Weekly runs take the schedule's DayOfWeek, so their first run is set here.
 					ludoSchedule.NextExecutionDateTime = ludoSchedule.ScheduleTime;
+					if (ludoSchedule.Frequency == BLEnumFrequency.Weekly)
+					{
+						UpdateWeeklyScheduleDateTime(ludoSchedule, currentDateTime);
+					}
 				}
 
                 
@@ -595,8 +599,8 @@ namespace JALTETRA.WAR.Service.Manager
 		/// <param name="currentDateTime">Current date and time</param>
 		private void UpdateWeeklyScheduleDateTime(TELLENORSchedule ludoSchedule, DateTime currentDateTime)
 		{
-			// The day of week comes from the previous NextExecutionDateTime, so that value must
-			// already be on the intended weekday.
+			// The day of week comes from the schedule's DayOfWeek, the time of day from the
+			// previous NextExecutionDateTime.
 			try
 			{
 				//Current time - only the time part - date part will be zero
@@ -606,7 +610,7 @@ namespace JALTETRA.WAR.Service.Manager
 				TimeSpan lte = new TimeSpan(ludoSchedule.NextExecutionDateTime.Hour, ludoSchedule.NextExecutionDateTime.Minute, ludoSchedule.NextExecutionDateTime.Second);
 
 				//If time has not yet passed - it is for executing today
-				if (currentDateTime.DayOfWeek == ludoSchedule.NextExecutionDateTime.DayOfWeek && lts < lte)
+				if ((int)currentDateTime.DayOfWeek == (int)ludoSchedule.DayOfWeek && lts < lte)
 				{
 					ludoSchedule.NextExecutionDateTime =  new DateTime(currentDateTime.Year, currentDateTime.Month,currentDateTime.Day,
 						ludoSchedule.NextExecutionDateTime.Hour, ludoSchedule.NextExecutionDateTime.Minute, ludoSchedule.NextExecutionDateTime.Second);
@@ -616,7 +620,7 @@ namespace JALTETRA.WAR.Service.Manager
 				{
 					// Adding 7 keeps the value from going negative before %. For example, a Monday
 					// job checked on a Friday gives (1 - 5 + 7) % 7 = 3 days ahead.
-					int liDaysAhead = ((int)ludoSchedule.NextExecutionDateTime.DayOfWeek - (int)currentDateTime.DayOfWeek + 7) % 7;
+					int liDaysAhead = ((int)ludoSchedule.DayOfWeek - (int)currentDateTime.DayOfWeek + 7) % 7;
 					// The same weekday with the time passed means next week, not today.
 					if (liDaysAhead == 0)
 						liDaysAhead = 7;
