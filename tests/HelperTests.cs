@@ -72,6 +72,18 @@ namespace JALTETRA.Tests
             Assert.Equal("", helper.GetScriptDetails(".DESCRIPTION_START but no end"));
         }
 
+        [Fact]
+        public void ControllerComparerOrdersFilesByCreationTime()
+        {
+            string folder = TestData.NewFolder();
+            File.WriteAllText(Path.Combine(folder, "older.ps1"), "");
+            System.Threading.Thread.Sleep(1100);
+            File.WriteAllText(Path.Combine(folder, "newer.ps1"), "");
+            FileInfo[] files = { new FileInfo(Path.Combine(folder, "newer.ps1")), new FileInfo(Path.Combine(folder, "older.ps1")) };
+            Array.Sort(files, new JALTETRA.WAR.Controller.CompareFileByDate());
+            Assert.Equal(new[] { "older.ps1", "newer.ps1" }, files.Select(f => f.Name));
+        }
+
         class NoScriptsView : IPowerShellScriptsView
         {
             public void SetController(PELNETOPowerShellScriptController controller) { }
