@@ -38,6 +38,16 @@ namespace JALTETRA.Tests
         }
 
         [Fact]
+        public void MemoryZeroOutClearsTheBuffer()
+        {
+            byte[] buffer = { 1, 2, 3 };
+            PELNETOMemory.ZeroOut(buffer);
+            PELNETOMemory.ZeroOut(null);
+            PELNETOMemory.FreeUp(buffer);
+            Assert.Equal(new byte[3], buffer);
+        }
+
+        [Fact]
         public void ScriptReadersFollowTheByteOrderMark()
         {
             string folder = TestData.NewFolder();
