@@ -112,13 +112,13 @@ namespace Infragistics.Win.UltraWinEditors
         private void ShowItems()
         {
             Controls.Clear();
+            int height = Items.Count == 0 ? 0 : Math.Min(20, Math.Max(14, (Height - ItemSpacingVertical * (Items.Count - 1)) / Items.Count));
             for (int i = 0; i < Items.Count; i++)
             {
                 int index = i;
                 RadioButton button = new RadioButton();
                 button.Text = Items[i].DisplayText;
-                button.AutoSize = true;
-                button.Location = new Point(0, i * (18 + ItemSpacingVertical));
+                button.SetBounds(0, i * (height + ItemSpacingVertical), Width, height);
                 button.Checked = i == checkedIndex;
                 button.CheckedChanged += (s, e) =>
                 {

@@ -142,13 +142,18 @@ namespace Infragistics.Win.UltraWinExplorerBar
             }
         }
 
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            PerformLayout();
+        }
+
         public void BeginInit()
         {
         }
 
         public void EndInit()
         {
-            PerformLayout();
         }
     }
 }

@@ -289,41 +289,65 @@ namespace Infragistics.Win.UltraWinToolbars
                 }
             }
             UltraToolbarsDockArea top = DockAreas.Find(a => a.DockedPosition == DockedPosition.Top);
-            if (top != null && Ribbon.Visible)
+            if (top == null || !Ribbon.Visible)
+            {
+                return;
+            }
+            // The ribbon is built once the form's window exists, when its layout is no longer
+            // suspended, so the hosted controls lay out their children as they are resized.
+            if (DockWithinContainer == null || DockWithinContainer.IsHandleCreated)
             {
                 ShowRibbon(top);
+                return;
             }
+            EventHandler created = null;
+            created = (s, e) =>
+            {
+                DockWithinContainer.HandleCreated -= created;
+                ShowRibbon(top);
+            };
+            DockWithinContainer.HandleCreated += created;
         }
 
         private void ShowRibbon(UltraToolbarsDockArea top)
         {
             TabControl tabs = new TabControl();
             tabs.Dock = DockStyle.Fill;
+            int width = (DockWithinContainer ?? top).ClientSize.Width - 12;
             foreach (RibbonTab tab in Ribbon.NonInheritedRibbonTabs)
             {
                 TabPage page = new TabPage(tab.Caption);
-                int x = 4;
+                List<Control> hosted = new List<Control>();
                 foreach (RibbonGroup group in tab.Groups)
                 {
                     GroupBox box = new GroupBox();
                     box.Text = group.Caption;
-                    int toolX = 6;
-                    int bottom = 0;
                     foreach (ToolBase tool in group.Tools)
                     {
                         Control control = ToolControl(tool);
                         if (control != null)
                         {
-                            control.Location = new Point(toolX, 18);
                             box.Controls.Add(control);
-                            toolX += control.Width + 4;
-                            bottom = Math.Max(bottom, control.Bottom);
+                            if (tool is ControlContainerTool)
+                            {
+                                hosted.Add(control);
+                            }
                         }
                     }
-                    box.SetBounds(x, 2, toolX + 2, bottom + 8);
                     page.Controls.Add(box);
-                    x += box.Width + 4;
                 }
+                // Hosted controls give up width, down to 120 pixels each, until the groups fit.
+                int over = LayOutGroups(page) - width;
+                foreach (Control control in hosted)
+                {
+                    int give = Math.Min(over, control.Width - 120);
+                    if (give > 0)
+                    {
+                        control.Width -= give;
+                        over -= give;
+                    }
+                }
+                LayOutGroups(page);
                 tabs.TabPages.Add(page);
             }
             top.Controls.Add(tabs);
@@ -335,12 +359,34 @@ namespace Infragistics.Win.UltraWinToolbars
                 Button menuButton = new Button();
                 menuButton.Text = "Menu";
                 menuButton.Name = "ApplicationMenu";
-                menuButton.Dock = DockStyle.Left;
-                menuButton.Width = 48;
-                menuButton.ContextMenuStrip = appMenu;
-                menuButton.Click += (s, e) => appMenu.Show(menuButton, new Point(0, menuButton.Height));
+                menuButton.SetBounds(top.Width - 64, 0, 60, 24);
+                menuButton.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+                menuButton.Click += (s, e) => appMenu.Show(menuButton, new Point(menuButton.Width, menuButton.Height), ToolStripDropDownDirection.BelowLeft);
                 top.Controls.Add(menuButton);
+                menuButton.BringToFront();
             }
+        }
+
+        /// <summary>
+        /// Places the groups side by side, each with its tools in a row; returns the width used.
+        /// </summary>
+        private static int LayOutGroups(TabPage page)
+        {
+            int x = 4;
+            foreach (Control box in page.Controls)
+            {
+                int toolX = 6;
+                int bottom = 0;
+                foreach (Control control in box.Controls)
+                {
+                    control.Location = new Point(toolX, 18);
+                    toolX += control.Width + 2;
+                    bottom = Math.Max(bottom, control.Bottom);
+                }
+                box.SetBounds(x, 2, toolX + 4, bottom + 8);
+                x += box.Width + 4;
+            }
+            return x;
         }
 
         /// <summary>
