@@ -18,7 +18,7 @@ namespace Infragistics.Win
     public enum TextTrimming { Default, EllipsisCharacter }
     public enum UIElementBorderStyle { Default, Dotted, Rounded1, Solid }
 
-    public class FontData
+    public partial class FontData
     {
         public string BoldAsString { get; set; }
         public string Name { get; set; }

@@ -34,7 +34,7 @@ namespace Infragistics.Win.UltraWinGrid
         public int VisiblePosition { get; set; }
     }
 
-    public class UltraGridColumn
+    public partial class UltraGridColumn
     {
         public UltraGridColumn(string key)
         {
@@ -109,11 +109,12 @@ namespace Infragistics.Win.UltraWinGrid
         public Appearance TemplateAddRowAppearance { get; set; }
     }
 
-    public class UltraGridBand
+    public partial class UltraGridBand
     {
         public UltraGridBand(string key, int parentIndex)
         {
             Key = key;
+            ParentIndex = parentIndex;
         }
 
         public string Key { get; }
@@ -126,7 +127,7 @@ namespace Infragistics.Win.UltraWinGrid
     /// <summary>
     /// The bands as the designer lists them.
     /// </summary>
-    public class BandsSerializer
+    public partial class BandsSerializer
     {
         private readonly List<UltraGridBand> bands = new List<UltraGridBand>();
 
@@ -150,7 +151,7 @@ namespace Infragistics.Win.UltraWinGrid
         public Appearance PromptAppearance { get; set; }
     }
 
-    public class UltraGridLayout
+    public partial class UltraGridLayout
     {
         public Appearance Appearance { get; set; }
         public AutoFitStyle AutoFitStyle { get; set; }
@@ -397,7 +398,7 @@ namespace Infragistics.Win.UltraWinGrid
     /// <summary>
     /// What the grid and the combo share: the data source, the layout, the rows and their selection.
     /// </summary>
-    public abstract class UltraGridBase : Control, ISupportInitialize
+    public abstract partial class UltraGridBase : Control, ISupportInitialize
     {
         private object dataSource;
         private bool initializing;

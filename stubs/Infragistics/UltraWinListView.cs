@@ -83,7 +83,7 @@ namespace Infragistics.Win.UltraWinListView
         }
     }
 
-    public class UltraListViewItem
+    public partial class UltraListViewItem
     {
         internal UltraListView Owner;
         internal CheckState State;
@@ -124,7 +124,7 @@ namespace Infragistics.Win.UltraWinListView
         }
     }
 
-    public class UltraListViewItemsCollection : IEnumerable
+    public partial class UltraListViewItemsCollection : IEnumerable
     {
         private readonly List<UltraListViewItem> items = new List<UltraListViewItem>();
         private readonly UltraListView owner;
@@ -206,7 +206,7 @@ namespace Infragistics.Win.UltraWinListView
         }
     }
 
-    public class UltraListViewSelectedItemsCollection : IEnumerable
+    public partial class UltraListViewSelectedItemsCollection : IEnumerable
     {
         private readonly List<UltraListViewItem> items = new List<UltraListViewItem>();
         private readonly UltraListView owner;
@@ -236,6 +236,7 @@ namespace Infragistics.Win.UltraWinListView
                 }
             }
             owner.ShowLater();
+            owner.OnItemSelectionChanged();
         }
 
         public IEnumerator GetEnumerator()
@@ -277,7 +278,7 @@ namespace Infragistics.Win.UltraWinListView
         }
     }
 
-    public class UltraListViewItemSettings
+    public partial class UltraListViewItemSettings
     {
         public Image DefaultImage { get; set; }
     }
@@ -292,7 +293,7 @@ namespace Infragistics.Win.UltraWinListView
         public CheckBoxStyle CheckBoxStyle { get; set; }
     }
 
-    public class UltraListViewListSettings
+    public partial class UltraListViewListSettings
     {
         public CheckBoxStyle CheckBoxStyle { get; set; }
         public ImageList ImageList { get; set; }
@@ -322,7 +323,7 @@ namespace Infragistics.Win.UltraWinListView
 
     public delegate void ItemCheckStateChangedEventHandler(object sender, ItemCheckStateChangedEventArgs e);
 
-    public class UltraListView : Control, ISupportInitialize
+    public partial class UltraListView : Control, ISupportInitialize
     {
         private readonly ListView view = new ListView();
         private bool showing;
@@ -483,6 +484,7 @@ namespace Infragistics.Win.UltraWinListView
                 selected.Add((UltraListViewItem)viewItem.Tag);
             }
             SelectedItems.Set(selected);
+            OnItemSelectionChanged();
         }
 
         public void BeginInit()
