@@ -134,6 +134,7 @@ namespace Infragistics.Win.UltraWinGrid
         public void Add(UltraGridBand band)
         {
             bands.Add(band);
+            band.Link(Layout);
         }
 
         internal UltraGridBand Find(string key)
@@ -624,7 +625,7 @@ namespace Infragistics.Win.UltraWinGrid
                 }
                 if (view.RowCount != current.Length)
                 {
-                    view.Rows.Clear();
+                    ClearRows();
                     for (int i = 0; i < current.Length; i++)
                     {
                         view.Rows.Add();
@@ -650,6 +651,26 @@ namespace Infragistics.Win.UltraWinGrid
                 showing = false;
             }
             ShowSelection();
+        }
+
+        /// <summary>
+        /// Mono's grid keeps removed rows in its selection, so the selection goes first.
+        /// </summary>
+        private void ClearRows()
+        {
+            view.CurrentCell = null;
+            view.ClearSelection();
+            view.Rows.Clear();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                showing = true;
+                ClearRows();
+            }
+            base.Dispose(disposing);
         }
 
         private void ShowColumns()

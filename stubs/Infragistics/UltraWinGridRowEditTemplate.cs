@@ -1,9 +1,9 @@
 // Stand-in for Infragistics.Win.UltraWinGrid (the band layout and the row edit template): not the
 // vendor's code; written from this project's callers (the row edit template wizard of part 009).
 // A grid's bands are the ones its designer lists, in that order: each knows its index, its parent
-// band (by the parent index the designer gives it) and its grid; a column whose key is a child
-// band's key stands for that band (it is chaptered). Linking a band to a row edit template tells the
-// template its band, and through it its grid.
+// band (by the parent index the designer gives it) and its grid from the time it is added; a
+// column whose key is a child band's key stands for that band (it is chaptered). Linking a band to
+// a row edit template tells the template its band, and through it its grid.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -13,6 +13,8 @@ namespace Infragistics.Win.UltraWinGrid
 {
     public partial class BandsSerializer
     {
+        internal UltraGridLayout Layout;
+
         internal List<UltraGridBand> List
         {
             get { return bands; }
@@ -22,6 +24,11 @@ namespace Infragistics.Win.UltraWinGrid
     public partial class UltraGridLayout
     {
         internal UltraGridBase Grid;
+
+        public UltraGridLayout()
+        {
+            BandsSerializer.Layout = this;
+        }
 
         public BandsCollection Bands
         {
@@ -46,11 +53,7 @@ namespace Infragistics.Win.UltraWinGrid
             bands = layout.BandsSerializer.List;
             foreach (UltraGridBand band in bands)
             {
-                band.Layout = layout;
-                foreach (UltraGridColumn column in band.Columns)
-                {
-                    column.Band = band;
-                }
+                band.Link(layout);
             }
         }
 
@@ -111,6 +114,18 @@ namespace Infragistics.Win.UltraWinGrid
         public override string ToString()
         {
             return Key;
+        }
+
+        /// <summary>
+        /// Tells the band its layout, and its columns their band.
+        /// </summary>
+        internal void Link(UltraGridLayout layout)
+        {
+            Layout = layout;
+            foreach (UltraGridColumn column in Columns)
+            {
+                column.Band = this;
+            }
         }
     }
 
