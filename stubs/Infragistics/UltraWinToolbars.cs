@@ -361,6 +361,7 @@ namespace Infragistics.Win.UltraWinToolbars
                 menuButton.Name = "ApplicationMenu";
                 menuButton.SetBounds(top.Width - 64, 0, 60, 24);
                 menuButton.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+                menuButton.ContextMenuStrip = appMenu;
                 menuButton.Click += (s, e) => appMenu.Show(menuButton, new Point(menuButton.Width, menuButton.Height), ToolStripDropDownDirection.BelowLeft);
                 top.Controls.Add(menuButton);
                 menuButton.BringToFront();
