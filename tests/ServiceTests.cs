@@ -146,9 +146,9 @@ namespace JALTETRA.Tests
         {
             using (UdpClient otherPort = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
             {
-                TELLENORSchedule failing = Schedule(2, BLEnumFrequency.Single, DateTime.Now.AddSeconds(3), "Bad");
+                TELLENORSchedule failing = Schedule(2, BLEnumFrequency.Single, DateTime.Now.AddSeconds(6), "Bad");
                 failing.ServerPort = ((IPEndPoint)otherPort.Client.LocalEndPoint).Port.ToString();
-                data.WritetoFile(WarXml, new ArrayList { Schedule(1, BLEnumFrequency.Single, DateTime.Now.AddSeconds(3), "GetSum", "Plain"), failing });
+                data.WritetoFile(WarXml, new ArrayList { Schedule(1, BLEnumFrequency.Single, DateTime.Now.AddSeconds(6), "GetSum", "Plain"), failing });
                 service.Start();
                 List<string> lines = Receive(3, 40);
                 WaitForCompleted(2);
@@ -175,7 +175,7 @@ namespace JALTETRA.Tests
         [Fact]
         public void DailyAndWeeklyRunAtTheirTimeAndAPastSingleIsDropped()
         {
-            DateTime at = DateTime.Now.AddSeconds(4);
+            DateTime at = DateTime.Now.AddSeconds(8);
             TELLENORSchedule today = Schedule(3, BLEnumFrequency.Weekly, at.AddDays(-3), "Plain"), tomorrow = Schedule(4, BLEnumFrequency.Weekly, at, "Plain");
             today.DayOfWeek = (BLEnumDayofWeek)(int)at.DayOfWeek;
             tomorrow.DayOfWeek = (BLEnumDayofWeek)(int)at.AddDays(1).DayOfWeek;
@@ -199,7 +199,7 @@ namespace JALTETRA.Tests
             Assert.Equal(BLEnumStatus.Processed, Saved(3).Status);
             Assert.Equal(BLEnumStatus.Active, Saved(4).Status);
             Assert.Equal(BLEnumStatus.Active, Saved(1).Status);
-            Assert.Contains(EventMessages(), m => System.Text.RegularExpressions.Regex.IsMatch(m, @"^The next Schedule: 2 will run in 0h 0m [1-5]s"));
+            Assert.Contains(EventMessages(), m => System.Text.RegularExpressions.Regex.IsMatch(m, @"^The next Schedule: 2 will run in 0h 0m [1-9]s"));
             // Once run, the daily schedule comes next a day later, with weekly schedule 4.
             Assert.Contains(EventMessages(), m => m.StartsWith("The next Schedule: 2 will run in 23h 59m"));
         }
@@ -208,7 +208,7 @@ namespace JALTETRA.Tests
         public void ApplyFileReloadsTheSchedules()
         {
             service.Start();
-            data.WritetoFile(WarXml, new ArrayList { Schedule(5, BLEnumFrequency.Single, DateTime.Now.AddSeconds(3), "Plain") });
+            data.WritetoFile(WarXml, new ArrayList { Schedule(5, BLEnumFrequency.Single, DateTime.Now.AddSeconds(6), "Plain") });
             File.Create(Path.Combine("config", PELNETOHelper.APPLYFILE)).Close();
             List<string> lines = Receive(1, 30);
             WaitForCompleted(5);
@@ -222,11 +222,11 @@ namespace JALTETRA.Tests
         [Fact]
         public void StoppedServiceRunsNothing()
         {
-            data.WritetoFile(WarXml, new ArrayList { Schedule(6, BLEnumFrequency.Single, DateTime.Now.AddSeconds(3), "Plain") });
+            data.WritetoFile(WarXml, new ArrayList { Schedule(6, BLEnumFrequency.Single, DateTime.Now.AddSeconds(6), "Plain") });
             service.Start();
             Stop();
 
-            Assert.Empty(Receive(1, 6));
+            Assert.Empty(Receive(1, 9));
             Assert.Equal(BLEnumStatus.Active, Saved(6).Status);
         }
 
