@@ -1,5 +1,6 @@
 // Stand-in for Infragistics.Win: not the vendor's code; written from this project's callers.
-// Appearances, fonts and the styling enumerations are plain values that the controls hold.
+// Appearances, fonts and the styling enumerations are plain values that the controls hold. Also here:
+// what the other namespaces' controls share for work from BackgroundWorker threads.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -18,8 +19,9 @@ namespace Infragistics.Win
     public enum TextTrimming { Default, EllipsisCharacter }
     public enum UIElementBorderStyle { Default, Dotted, Rounded1, Solid }
 
-    public partial class FontData
+    public class FontData
     {
+        public DefaultableBoolean Bold { get; set; }
         public string BoldAsString { get; set; }
         public string Name { get; set; }
         public float SizeInPoints { get; set; }
@@ -48,30 +50,49 @@ namespace Infragistics.Win
         public string DisplayText { get; set; }
     }
 
-    public class ValueListItemsCollection : IEnumerable
+    /// <summary>
+    /// Adding a range of items tells the option set to show them.
+    /// </summary>
+    public class ValueListItemsCollection : List<ValueListItem>
     {
-        private readonly List<ValueListItem> items = new List<ValueListItem>();
         internal event EventHandler Changed;
-
-        public int Count
-        {
-            get { return items.Count; }
-        }
-
-        public ValueListItem this[int index]
-        {
-            get { return items[index]; }
-        }
 
         public void AddRange(ValueListItem[] values)
         {
-            items.AddRange(values);
+            base.AddRange(values);
             Changed?.Invoke(this, EventArgs.Empty);
+        }
+    }
+
+    /// <summary>
+    /// A list that BackgroundWorker threads change while the window's thread shows it: each read
+    /// takes the list's lock, and enumeration goes over a copy.
+    /// </summary>
+    public abstract class LockedCollection<T> : IEnumerable
+    {
+        protected readonly List<T> Items = new List<T>();
+
+        public int Count
+        {
+            get { lock (Items) { return Items.Count; } }
+        }
+
+        public T this[int index]
+        {
+            get { lock (Items) { return Items[index]; } }
         }
 
         public IEnumerator GetEnumerator()
         {
-            return items.GetEnumerator();
+            return ToArray().GetEnumerator();
+        }
+
+        internal T[] ToArray()
+        {
+            lock (Items)
+            {
+                return Items.ToArray();
+            }
         }
     }
 
@@ -99,11 +120,11 @@ namespace Infragistics.Win
         }
 
         /// <summary>
-        /// Queues the action on the window's thread without waiting for it.
+        /// Queues the action on the window's thread once the window exists; runs it now before.
         /// </summary>
-        public static void Post(Control control, Action action)
+        public static void Later(Control control, Action action)
         {
-            if (control.InvokeRequired)
+            if (control.IsHandleCreated)
             {
                 control.BeginInvoke(action);
             }

@@ -2,9 +2,9 @@
 // project's callers. The data source holds its bands, rows and cell values; a cell is found by its
 // column key without regard to case. Rows may be changed from any thread; bound grids are told.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 
 namespace Infragistics.Win.UltraWinDataSource
 {
@@ -19,49 +19,26 @@ namespace Infragistics.Win.UltraWinDataSource
         public DefaultableBoolean ReadOnly { get; set; }
     }
 
-    public class UltraDataColumnsCollection : IEnumerable
+    public class UltraDataColumnsCollection : List<UltraDataColumn>
     {
-        private readonly List<UltraDataColumn> columns = new List<UltraDataColumn>();
-
-        public int Count
-        {
-            get { return columns.Count; }
-        }
-
-        public UltraDataColumn this[int index]
-        {
-            get { return columns[index]; }
-        }
-
         public void AddRange(object[] values)
         {
-            foreach (UltraDataColumn column in values)
-            {
-                columns.Add(column);
-            }
-        }
-
-        public IEnumerator GetEnumerator()
-        {
-            return columns.GetEnumerator();
+            AddRange(values.Cast<UltraDataColumn>());
         }
 
         internal int IndexOf(string key)
         {
-            for (int i = 0; i < columns.Count; i++)
+            int index = FindIndex(c => string.Equals(c.Key, key, StringComparison.OrdinalIgnoreCase));
+            if (index < 0)
             {
-                if (string.Equals(columns[i].Key, key, StringComparison.OrdinalIgnoreCase))
-                {
-                    return i;
-                }
+                throw new ArgumentException("No column with the key " + key);
             }
-            throw new ArgumentException("No column with the key " + key);
+            return index;
         }
     }
 
-    public class UltraDataBandsCollection : IEnumerable
+    public class UltraDataBandsCollection : List<UltraDataBand>
     {
-        private readonly List<UltraDataBand> bands = new List<UltraDataBand>();
         private readonly UltraDataBand parent;
 
         internal UltraDataBandsCollection(UltraDataBand parent)
@@ -69,23 +46,16 @@ namespace Infragistics.Win.UltraWinDataSource
             this.parent = parent;
         }
 
-        public int Count
-        {
-            get { return bands.Count; }
-        }
-
         public UltraDataBand this[string key]
         {
             get
             {
-                foreach (UltraDataBand band in bands)
+                UltraDataBand band = Find(b => string.Equals(b.Key, key, StringComparison.OrdinalIgnoreCase));
+                if (band == null)
                 {
-                    if (string.Equals(band.Key, key, StringComparison.OrdinalIgnoreCase))
-                    {
-                        return band;
-                    }
+                    throw new ArgumentException("No child band with the key " + key);
                 }
-                throw new ArgumentException("No child band with the key " + key);
+                return band;
             }
         }
 
@@ -94,13 +64,8 @@ namespace Infragistics.Win.UltraWinDataSource
             foreach (UltraDataBand band in values)
             {
                 band.ParentBand = parent;
-                bands.Add(band);
+                Add(band);
             }
-        }
-
-        public IEnumerator GetEnumerator()
-        {
-            return bands.GetEnumerator();
         }
     }
 
@@ -204,9 +169,8 @@ namespace Infragistics.Win.UltraWinDataSource
         }
     }
 
-    public class UltraDataRowsCollection : IEnumerable
+    public class UltraDataRowsCollection : LockedCollection<UltraDataRow>
     {
-        private readonly List<UltraDataRow> rows = new List<UltraDataRow>();
         private readonly UltraDataBand band;
 
         internal UltraDataRowsCollection(UltraDataBand band)
@@ -214,30 +178,20 @@ namespace Infragistics.Win.UltraWinDataSource
             this.band = band;
         }
 
-        public int Count
-        {
-            get { lock (rows) { return rows.Count; } }
-        }
-
-        public UltraDataRow this[int index]
-        {
-            get { lock (rows) { return rows[index]; } }
-        }
-
         /// <summary>
         /// Adds empty rows at the end, or drops rows from the end, until there are count rows.
         /// </summary>
         public void SetCount(int count)
         {
-            lock (rows)
+            lock (Items)
             {
-                while (rows.Count < count)
+                while (Items.Count < count)
                 {
-                    rows.Add(new UltraDataRow(band));
+                    Items.Add(new UltraDataRow(band));
                 }
-                if (rows.Count > count)
+                if (Items.Count > count)
                 {
-                    rows.RemoveRange(count, rows.Count - count);
+                    Items.RemoveRange(count, Items.Count - count);
                 }
             }
             band.Source?.OnChanged();
@@ -245,12 +199,12 @@ namespace Infragistics.Win.UltraWinDataSource
 
         public void AddRange(object[] values)
         {
-            lock (rows)
+            lock (Items)
             {
                 foreach (UltraDataRow row in values)
                 {
                     row.Attach(band);
-                    rows.Add(row);
+                    Items.Add(row);
                 }
             }
             band.Source?.OnChanged();
@@ -263,19 +217,6 @@ namespace Infragistics.Win.UltraWinDataSource
 
         public void ResetCachedValues()
         {
-        }
-
-        public IEnumerator GetEnumerator()
-        {
-            return ToArray().GetEnumerator();
-        }
-
-        internal UltraDataRow[] ToArray()
-        {
-            lock (rows)
-            {
-                return rows.ToArray();
-            }
         }
     }
 

@@ -1,6 +1,5 @@
 // Stand-in for Infragistics.Win.UltraWinExplorerBar: not the vendor's code; written from this
 // project's callers. The bar stacks its groups, each a caption over its container control.
-using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -57,9 +56,8 @@ namespace Infragistics.Win.UltraWinExplorerBar
         }
     }
 
-    public class UltraExplorerBarGroupsCollection : IEnumerable
+    public class UltraExplorerBarGroupsCollection : List<UltraExplorerBarGroup>
     {
-        private readonly List<UltraExplorerBarGroup> groups = new List<UltraExplorerBarGroup>();
         private readonly UltraExplorerBar bar;
 
         internal UltraExplorerBarGroupsCollection(UltraExplorerBar bar)
@@ -67,21 +65,11 @@ namespace Infragistics.Win.UltraWinExplorerBar
             this.bar = bar;
         }
 
-        public int Count
-        {
-            get { return groups.Count; }
-        }
-
-        public UltraExplorerBarGroup this[int index]
-        {
-            get { return groups[index]; }
-        }
-
         public void AddRange(UltraExplorerBarGroup[] values)
         {
             foreach (UltraExplorerBarGroup group in values)
             {
-                groups.Add(group);
+                Add(group);
                 group.Header.BackColor = SystemColors.ActiveCaption;
                 group.Header.ForeColor = SystemColors.ActiveCaptionText;
                 group.Header.Font = new Font(bar.Font, FontStyle.Bold);
@@ -89,11 +77,6 @@ namespace Infragistics.Win.UltraWinExplorerBar
                 bar.Controls.Add(group.Header);
             }
             bar.PerformLayout();
-        }
-
-        public IEnumerator GetEnumerator()
-        {
-            return groups.GetEnumerator();
         }
     }
 

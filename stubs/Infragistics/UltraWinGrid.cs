@@ -1,14 +1,20 @@
 // Stand-in for Infragistics.Win.UltraWinGrid: not the vendor's code; written from this project's
-// callers. A grid bound to an UltraDataSource shows the data source's top-level rows with the
-// designer's columns; its Rows, Cells and child bands read the data source as it is now, from any
-// thread, while the window is brought up to date on its own thread. A combo lists the rows'
-// values. Layout and appearance members are plain values, except a row's Appearance, which the
-// grid paints.
+// callers (the forms of part 001 and the row edit template wizard of part 009). A grid bound to an
+// UltraDataSource shows the data source's top-level rows with the designer's columns; its Rows, Cells
+// and child bands read the data source as it is now, from any thread, while the window is brought up
+// to date on its own thread. A combo lists the rows' values. Layout and appearance members are plain
+// values, except a row's Appearance, which the grid paints.
+// A grid's bands are the ones its designer lists, in that order: each knows its index, its parent
+// band (by the parent index the designer gives it) and its grid from the time it is added; a column
+// whose key is a child band's key stands for that band (it is chaptered). Linking a band to a row
+// edit template tells the template its band, and through it its grid.
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinDataSource;
@@ -34,8 +40,10 @@ namespace Infragistics.Win.UltraWinGrid
         public int VisiblePosition { get; set; }
     }
 
-    public partial class UltraGridColumn
+    public class UltraGridColumn
     {
+        internal UltraGridBand Band;
+
         public UltraGridColumn(string key)
         {
             Key = key;
@@ -52,38 +60,30 @@ namespace Infragistics.Win.UltraWinGrid
         public int MinWidth { get; set; }
         public Nullable Nullable { get; set; }
         public int Width { get; set; }
-    }
 
-    public class UltraGridColumnsCollection : IEnumerable
-    {
-        private readonly List<UltraGridColumn> columns = new List<UltraGridColumn>();
-
-        public int Count
+        public bool IsChaptered
         {
-            get { return columns.Count; }
-        }
-
-        public UltraGridColumn this[int index]
-        {
-            get { return columns[index]; }
-        }
-
-        public void AddRange(object[] values)
-        {
-            foreach (UltraGridColumn column in values)
+            get
             {
-                columns.Add(column);
+                if (Band == null || Band.Layout == null)
+                {
+                    return false;
+                }
+                return Band.Layout.BandsSerializer.List.Exists(b => b.ParentBand == Band && string.Equals(b.Key, Key, StringComparison.OrdinalIgnoreCase));
             }
         }
+    }
 
-        public IEnumerator GetEnumerator()
+    public class UltraGridColumnsCollection : List<UltraGridColumn>
+    {
+        public void AddRange(object[] values)
         {
-            return columns.GetEnumerator();
+            AddRange(values.Cast<UltraGridColumn>());
         }
 
         internal UltraGridColumn Find(string key)
         {
-            return columns.Find(c => string.Equals(c.Key, key, StringComparison.OrdinalIgnoreCase));
+            return Find(c => string.Equals(c.Key, key, StringComparison.OrdinalIgnoreCase));
         }
     }
 
@@ -109,8 +109,11 @@ namespace Infragistics.Win.UltraWinGrid
         public Appearance TemplateAddRowAppearance { get; set; }
     }
 
-    public partial class UltraGridBand
+    public class UltraGridBand
     {
+        private UltraGridRowEditTemplate rowEditTemplate;
+        internal UltraGridLayout Layout;
+
         public UltraGridBand(string key, int parentIndex)
         {
             Key = key;
@@ -122,24 +125,89 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridColumnsCollection Columns { get; } = new UltraGridColumnsCollection();
         public bool Hidden { get; set; }
         public UltraGridOverride Override { get; } = new UltraGridOverride();
+
+        public int Index
+        {
+            get { return Layout == null ? -1 : Layout.BandsSerializer.List.IndexOf(this); }
+        }
+
+        public UltraGridBand ParentBand
+        {
+            get
+            {
+                List<UltraGridBand> bands = Layout == null ? null : Layout.BandsSerializer.List;
+                return bands != null && ParentIndex >= 0 && ParentIndex < bands.Count ? bands[ParentIndex] : null;
+            }
+        }
+
+        public UltraGridRowEditTemplate RowEditTemplate
+        {
+            get { return rowEditTemplate; }
+            set
+            {
+                if (rowEditTemplate != null && rowEditTemplate.Band == this)
+                {
+                    rowEditTemplate.Band = null;
+                }
+                rowEditTemplate = value;
+                if (value != null)
+                {
+                    value.Band = this;
+                }
+            }
+        }
+
+        internal int ParentIndex { get; }
+
+        public override string ToString()
+        {
+            return Key;
+        }
+
+        /// <summary>
+        /// Tells the band its layout, and its columns their band.
+        /// </summary>
+        internal void Link(UltraGridLayout layout)
+        {
+            Layout = layout;
+            foreach (UltraGridColumn column in Columns)
+            {
+                column.Band = this;
+            }
+        }
     }
 
     /// <summary>
     /// The bands as the designer lists them.
     /// </summary>
-    public partial class BandsSerializer
+    public class BandsSerializer
     {
-        private readonly List<UltraGridBand> bands = new List<UltraGridBand>();
+        internal readonly List<UltraGridBand> List = new List<UltraGridBand>();
+        internal UltraGridLayout Layout;
 
         public void Add(UltraGridBand band)
         {
-            bands.Add(band);
+            List.Add(band);
             band.Link(Layout);
         }
 
         internal UltraGridBand Find(string key)
         {
-            return bands.Find(b => string.Equals(b.Key, key, StringComparison.OrdinalIgnoreCase));
+            return List.Find(b => string.Equals(b.Key, key, StringComparison.OrdinalIgnoreCase));
+        }
+    }
+
+    /// <summary>
+    /// The bands the designer lists; reading them links each to the layout.
+    /// </summary>
+    public class BandsCollection : ReadOnlyCollection<UltraGridBand>
+    {
+        internal BandsCollection(UltraGridLayout layout) : base(layout.BandsSerializer.List)
+        {
+            foreach (UltraGridBand band in this)
+            {
+                band.Link(layout);
+            }
         }
     }
 
@@ -152,8 +220,15 @@ namespace Infragistics.Win.UltraWinGrid
         public Appearance PromptAppearance { get; set; }
     }
 
-    public partial class UltraGridLayout
+    public class UltraGridLayout
     {
+        internal UltraGridBase Grid;
+
+        public UltraGridLayout()
+        {
+            BandsSerializer.Layout = this;
+        }
+
         public Appearance Appearance { get; set; }
         public AutoFitStyle AutoFitStyle { get; set; }
         public BandsSerializer BandsSerializer { get; } = new BandsSerializer();
@@ -166,6 +241,11 @@ namespace Infragistics.Win.UltraWinGrid
         public ScrollBounds ScrollBounds { get; set; }
         public ScrollStyle ScrollStyle { get; set; }
         public ViewStyleBand ViewStyleBand { get; set; }
+
+        public BandsCollection Bands
+        {
+            get { return new BandsCollection(this); }
+        }
     }
 
     public class UltraGridCell
@@ -399,7 +479,7 @@ namespace Infragistics.Win.UltraWinGrid
     /// <summary>
     /// What the grid and the combo share: the data source, the layout, the rows and their selection.
     /// </summary>
-    public abstract partial class UltraGridBase : Control, ISupportInitialize
+    public abstract class UltraGridBase : Control, ISupportInitialize
     {
         private object dataSource;
         private bool initializing;
@@ -407,6 +487,11 @@ namespace Infragistics.Win.UltraWinGrid
         private bool repaintQueued;
         private readonly ConditionalWeakTable<UltraDataRow, UltraGridRow> rows = new ConditionalWeakTable<UltraDataRow, UltraGridRow>();
         internal readonly List<UltraGridRow> SelectedRows = new List<UltraGridRow>();
+
+        protected UltraGridBase()
+        {
+            DisplayLayout.Grid = this;
+        }
 
         public string DataMember { get; set; }
         public UltraGridLayout DisplayLayout { get; } = new UltraGridLayout();
@@ -474,7 +559,7 @@ namespace Infragistics.Win.UltraWinGrid
                 }
                 refreshQueued = true;
             }
-            Later(() =>
+            UIThread.Later(this, () =>
             {
                 refreshQueued = false;
                 if (Source != null)
@@ -494,26 +579,11 @@ namespace Infragistics.Win.UltraWinGrid
                 }
                 repaintQueued = true;
             }
-            Later(() =>
+            UIThread.Later(this, () =>
             {
                 repaintQueued = false;
                 Invalidate(true);
             });
-        }
-
-        /// <summary>
-        /// Queues the action on the window's thread once the window exists; runs it now before.
-        /// </summary>
-        private void Later(Action action)
-        {
-            if (IsHandleCreated)
-            {
-                BeginInvoke(action);
-            }
-            else
-            {
-                action();
-            }
         }
 
         private void SourceChanged(object sender, EventArgs e)
@@ -931,5 +1001,33 @@ namespace Infragistics.Win.UltraWinGrid
             }
             ValueChanged?.Invoke(this, EventArgs.Empty);
         }
+    }
+
+    public class RowEditTemplateDialogSettings
+    {
+        public IButtonControl AcceptButton { get; set; }
+        public IButtonControl CancelButton { get; set; }
+    }
+
+    /// <summary>
+    /// The panel a band's rows are edited in; it holds cell proxies and labels.
+    /// </summary>
+    public class UltraGridRowEditTemplate : ContainerControl
+    {
+        public UltraGridBand Band { get; internal set; }
+        public RowEditTemplateDialogSettings DialogSettings { get; } = new RowEditTemplateDialogSettings();
+
+        public UltraGrid Grid
+        {
+            get { return Band == null || Band.Layout == null ? null : Band.Layout.Grid as UltraGrid; }
+        }
+    }
+
+    /// <summary>
+    /// Stands on a row edit template for the cell of the column named by ColumnKey.
+    /// </summary>
+    public class UltraGridCellProxy : Control
+    {
+        public string ColumnKey { get; set; }
     }
 }

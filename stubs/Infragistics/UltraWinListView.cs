@@ -1,8 +1,9 @@
 // Stand-in for Infragistics.Win.UltraWinListView: not the vendor's code; written from this
-// project's callers. A details list with check boxes: items and their sub-items, the check states
-// and the selection live here and may change from any thread; the window follows on its own thread.
+// project's callers (the forms of part 001 and the row edit template wizard of part 009). A details
+// list with check boxes: items and their sub-items, the check states and the selection live here
+// and may change from any thread; the window follows on its own thread. Selecting items, by the
+// program or by the user, raises ItemSelectionChanged.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -11,6 +12,7 @@ using System.Windows.Forms;
 namespace Infragistics.Win.UltraWinListView
 {
     public enum CheckBoxStyle { None, CheckBox }
+    public enum SelectionType { Default, None, Single, Extended }
     public enum Sorting { None, Ascending, Descending }
     public enum UltraListViewStyle { List, Details }
 
@@ -58,32 +60,11 @@ namespace Infragistics.Win.UltraWinListView
         public string Key { get; set; }
     }
 
-    public class UltraListViewSubItemColumnsCollection : IEnumerable
+    public class UltraListViewSubItemColumnsCollection : List<UltraListViewSubItemColumn>
     {
-        private readonly List<UltraListViewSubItemColumn> columns = new List<UltraListViewSubItemColumn>();
-
-        public int Count
-        {
-            get { return columns.Count; }
-        }
-
-        public UltraListViewSubItemColumn this[int index]
-        {
-            get { return columns[index]; }
-        }
-
-        public void AddRange(UltraListViewSubItemColumn[] values)
-        {
-            columns.AddRange(values);
-        }
-
-        public IEnumerator GetEnumerator()
-        {
-            return columns.GetEnumerator();
-        }
     }
 
-    public partial class UltraListViewItem
+    public class UltraListViewItem
     {
         internal UltraListView Owner;
         internal CheckState State;
@@ -101,6 +82,7 @@ namespace Infragistics.Win.UltraWinListView
         public string Key { get; set; }
         public object Value { get; set; }
         public UltraListViewSubItemsCollection SubItems { get; }
+        public object Tag { get; set; }
 
         public int Index
         {
@@ -124,9 +106,8 @@ namespace Infragistics.Win.UltraWinListView
         }
     }
 
-    public partial class UltraListViewItemsCollection : IEnumerable
+    public class UltraListViewItemsCollection : LockedCollection<UltraListViewItem>
     {
-        private readonly List<UltraListViewItem> items = new List<UltraListViewItem>();
         private readonly UltraListView owner;
 
         internal UltraListViewItemsCollection(UltraListView owner)
@@ -134,29 +115,27 @@ namespace Infragistics.Win.UltraWinListView
             this.owner = owner;
         }
 
-        public int Count
-        {
-            get { lock (items) { return items.Count; } }
-        }
-
-        public UltraListViewItem this[int index]
-        {
-            get { lock (items) { return items[index]; } }
-        }
-
         public void Add(UltraListViewItem item)
         {
             AddRange(new[] { item });
         }
 
+        public UltraListViewItem Add(string key, string text)
+        {
+            UltraListViewItem item = new UltraListViewItem(text, null);
+            item.Key = key;
+            Add(item);
+            return item;
+        }
+
         public void AddRange(UltraListViewItem[] values)
         {
-            lock (items)
+            lock (Items)
             {
                 foreach (UltraListViewItem item in values)
                 {
                     item.Owner = owner;
-                    items.Add(item);
+                    Items.Add(item);
                 }
             }
             owner.ShowLater();
@@ -164,10 +143,10 @@ namespace Infragistics.Win.UltraWinListView
 
         public void Clear()
         {
-            lock (items)
+            lock (Items)
             {
-                items.ForEach(i => i.Owner = null);
-                items.Clear();
+                Items.ForEach(i => i.Owner = null);
+                Items.Clear();
             }
             owner.SelectedItems.Clear();
             owner.ShowLater();
@@ -184,31 +163,17 @@ namespace Infragistics.Win.UltraWinListView
             }
         }
 
-        public IEnumerator GetEnumerator()
-        {
-            return ToArray().GetEnumerator();
-        }
-
         internal int IndexOf(UltraListViewItem item)
         {
-            lock (items)
+            lock (Items)
             {
-                return items.IndexOf(item);
-            }
-        }
-
-        internal UltraListViewItem[] ToArray()
-        {
-            lock (items)
-            {
-                return items.ToArray();
+                return Items.IndexOf(item);
             }
         }
     }
 
-    public partial class UltraListViewSelectedItemsCollection : IEnumerable
+    public class UltraListViewSelectedItemsCollection : LockedCollection<UltraListViewItem>
     {
-        private readonly List<UltraListViewItem> items = new List<UltraListViewItem>();
         private readonly UltraListView owner;
 
         internal UltraListViewSelectedItemsCollection(UltraListView owner)
@@ -216,71 +181,60 @@ namespace Infragistics.Win.UltraWinListView
             this.owner = owner;
         }
 
-        public int Count
-        {
-            get { lock (items) { return items.Count; } }
-        }
-
-        public UltraListViewItem this[int index]
-        {
-            get { lock (items) { return items[index]; } }
-        }
-
         public void Add(UltraListViewItem item)
         {
-            lock (items)
+            lock (Items)
             {
-                if (!items.Contains(item))
+                if (!Items.Contains(item))
                 {
-                    items.Add(item);
+                    Items.Add(item);
                 }
             }
             owner.ShowLater();
             owner.OnItemSelectionChanged();
         }
 
-        public IEnumerator GetEnumerator()
+        public void Add(UltraListViewItem item, bool clearExistingSelection)
         {
-            return ToArray().GetEnumerator();
+            if (clearExistingSelection)
+            {
+                Clear();
+            }
+            Add(item);
         }
 
         internal bool Contains(UltraListViewItem item)
         {
-            lock (items)
+            lock (Items)
             {
-                return items.Contains(item);
+                return Items.Contains(item);
             }
         }
 
         internal void Clear()
         {
-            lock (items)
+            lock (Items)
             {
-                items.Clear();
+                Items.Clear();
             }
         }
 
         internal void Set(IEnumerable<UltraListViewItem> values)
         {
-            lock (items)
+            lock (Items)
             {
-                items.Clear();
-                items.AddRange(values);
-            }
-        }
-
-        internal UltraListViewItem[] ToArray()
-        {
-            lock (items)
-            {
-                return items.ToArray();
+                Items.Clear();
+                Items.AddRange(values);
             }
         }
     }
 
-    public partial class UltraListViewItemSettings
+    public class UltraListViewItemSettings
     {
+        public DefaultableBoolean AllowEdit { get; set; }
         public Image DefaultImage { get; set; }
+        public bool HideSelection { get; set; }
+        public SelectionType SelectionType { get; set; }
     }
 
     public class UltraListViewMainColumn
@@ -293,10 +247,16 @@ namespace Infragistics.Win.UltraWinListView
         public CheckBoxStyle CheckBoxStyle { get; set; }
     }
 
-    public partial class UltraListViewListSettings
+    public class UltraListViewListSettings
     {
         public CheckBoxStyle CheckBoxStyle { get; set; }
         public ImageList ImageList { get; set; }
+        public Size ImageSize { get; set; }
+    }
+
+    public class UltraListViewIconsSettings
+    {
+        public Size ImageSize { get; set; }
     }
 
     public class ItemActivatedEventArgs : EventArgs
@@ -323,7 +283,19 @@ namespace Infragistics.Win.UltraWinListView
 
     public delegate void ItemCheckStateChangedEventHandler(object sender, ItemCheckStateChangedEventArgs e);
 
-    public partial class UltraListView : Control, ISupportInitialize
+    public class ItemSelectionChangedEventArgs : EventArgs
+    {
+        public ItemSelectionChangedEventArgs(UltraListViewSelectedItemsCollection selectedItems)
+        {
+            SelectedItems = selectedItems;
+        }
+
+        public UltraListViewSelectedItemsCollection SelectedItems { get; }
+    }
+
+    public delegate void ItemSelectionChangedEventHandler(object sender, ItemSelectionChangedEventArgs e);
+
+    public class UltraListView : Control, ISupportInitialize
     {
         private readonly ListView view = new ListView();
         private bool showing;
@@ -346,6 +318,7 @@ namespace Infragistics.Win.UltraWinListView
 
         public event ItemActivatedEventHandler ItemActivated;
         public event ItemCheckStateChangedEventHandler ItemCheckStateChanged;
+        public event ItemSelectionChangedEventHandler ItemSelectionChanged;
 
         public Appearance Appearance { get; set; }
         public UltraListViewItemsCollection Items { get; }
@@ -355,6 +328,7 @@ namespace Infragistics.Win.UltraWinListView
         public UltraListViewSubItemColumnsCollection SubItemColumns { get; } = new UltraListViewSubItemColumnsCollection();
         public UltraListViewStyle View { get; set; }
         public UltraListViewDetailsSettings ViewSettingsDetails { get; } = new UltraListViewDetailsSettings();
+        public UltraListViewIconsSettings ViewSettingsIcons { get; } = new UltraListViewIconsSettings();
         public UltraListViewListSettings ViewSettingsList { get; } = new UltraListViewListSettings();
 
         protected override void OnContextMenuStripChanged(EventArgs e)
@@ -390,14 +364,12 @@ namespace Infragistics.Win.UltraWinListView
                 }
                 showQueued = true;
             }
-            if (IsHandleCreated)
-            {
-                BeginInvoke((Action)ShowItems);
-            }
-            else
-            {
-                ShowItems();
-            }
+            UIThread.Later(this, ShowItems);
+        }
+
+        internal void OnItemSelectionChanged()
+        {
+            ItemSelectionChanged?.Invoke(this, new ItemSelectionChangedEventArgs(SelectedItems));
         }
 
         private void ShowItems()

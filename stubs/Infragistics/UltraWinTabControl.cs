@@ -4,7 +4,6 @@
 // show, so the program moves between the pages. The first tab is selected once the tabs are in
 // (at EndInit when the designer initialises the control), which raises SelectedTabChanged.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -42,9 +41,8 @@ namespace Infragistics.Win.UltraWinTabControl
         }
     }
 
-    public class UltraTabsCollection : IEnumerable
+    public class UltraTabsCollection : List<UltraTab>
     {
-        private readonly List<UltraTab> tabs = new List<UltraTab>();
         private readonly UltraTabControl owner;
 
         internal UltraTabsCollection(UltraTabControl owner)
@@ -52,21 +50,11 @@ namespace Infragistics.Win.UltraWinTabControl
             this.owner = owner;
         }
 
-        public int Count
-        {
-            get { return tabs.Count; }
-        }
-
-        public UltraTab this[int index]
-        {
-            get { return tabs[index]; }
-        }
-
         public UltraTab this[string key]
         {
             get
             {
-                UltraTab tab = tabs.Find(t => t.Key == key);
+                UltraTab tab = Find(t => t.Key == key);
                 if (tab == null)
                 {
                     throw new ArgumentException("No tab with the key " + key);
@@ -80,14 +68,9 @@ namespace Infragistics.Win.UltraWinTabControl
             foreach (UltraTab tab in values)
             {
                 tab.Owner = owner;
-                tabs.Add(tab);
+                Add(tab);
             }
             owner.SelectFirst();
-        }
-
-        public IEnumerator GetEnumerator()
-        {
-            return tabs.GetEnumerator();
         }
     }
 

@@ -4,7 +4,6 @@
 // a menu button for the application menu's tools. A control given a popup menu tool gets it as
 // its context menu. Clicking a tool's button or menu item raises ToolClick with that tool.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -76,33 +75,11 @@ namespace Infragistics.Win.UltraWinToolbars
         public ToolsCollection Tools { get; } = new ToolsCollection();
     }
 
-    public class ToolsCollection : IEnumerable
+    public class ToolsCollection : List<ToolBase>
     {
-        private readonly List<ToolBase> tools = new List<ToolBase>();
-
-        public int Count
-        {
-            get { return tools.Count; }
-        }
-
-        public ToolBase this[int index]
-        {
-            get { return tools[index]; }
-        }
-
-        public void AddRange(ToolBase[] values)
-        {
-            tools.AddRange(values);
-        }
-
-        public IEnumerator GetEnumerator()
-        {
-            return tools.GetEnumerator();
-        }
-
         internal ToolBase Find(string key)
         {
-            return tools.Find(t => t.Key == key);
+            return Find(t => t.Key == key);
         }
     }
 
