@@ -77,6 +77,10 @@ namespace JALTETRA.Tests
                 {
                     text = "<#\n#>\n\"half done\"\nthrow 'disk is full'\n";
                 }
+                else if (name == "Bare")
+                {
+                    text = "Write-Output 'Hello from bare'\n";
+                }
                 sch.Pwrshellscripts.Add(new TELLENORPowerShellScript(name, text, "", "", parameters));
             }
             return sch;
@@ -199,22 +203,38 @@ namespace JALTETRA.Tests
             Assert.Equal(BLEnumStatus.Processed, Saved(3).Status);
             Assert.Equal(BLEnumStatus.Active, Saved(4).Status);
             Assert.Equal(BLEnumStatus.Active, Saved(1).Status);
-            Assert.Contains(EventMessages(), m => System.Text.RegularExpressions.Regex.IsMatch(m, @"^The next Schedule: 2 will run in 0h 0m [1-9]s"));
+            Assert.Contains(EventMessages(), m => System.Text.RegularExpressions.Regex.IsMatch(m, @"^The next Schedule: 2 will run in 0d 0h 0m [1-9]s"));
             // Once run, the daily schedule comes next a day later, with weekly schedule 4.
-            Assert.Contains(EventMessages(), m => m.StartsWith("The next Schedule: 2 will run in 23h 59m"));
+            Assert.Contains(EventMessages(), m => m.StartsWith("The next Schedule: 2 will run in 0d 23h 59m"));
         }
 
         [Fact]
         public void ApplyFileReloadsTheSchedules()
         {
+            TcpListener tcpServer = new TcpListener(IPAddress.Loopback, 0);
+            tcpServer.Start();
             service.Start();
-            data.WritetoFile(WarXml, new ArrayList { Schedule(5, BLEnumFrequency.Single, DateTime.Now.AddSeconds(6), "Plain") });
+            // A script with no header block is run whole; TCP lines carry the UDP priority.
+            TELLENORSchedule sch = Schedule(5, BLEnumFrequency.Single, DateTime.Now.AddSeconds(6), "Bare");
+            sch.OutputType = "TCP";
+            sch.ServerPort = ((IPEndPoint)tcpServer.LocalEndpoint).Port.ToString();
+            data.WritetoFile(WarXml, new ArrayList { sch });
             File.Create(Path.Combine("config", PELNETOHelper.APPLYFILE)).Close();
-            List<string> lines = Receive(1, 30);
+            string line = null;
+            if (tcpServer.Server.Poll(30000000, SelectMode.SelectRead))
+            {
+                using (TcpClient accepted = tcpServer.AcceptTcpClient())
+                {
+                    accepted.ReceiveTimeout = 5000;
+                    line = new StreamReader(accepted.GetStream()).ReadLine();
+                }
+            }
             WaitForCompleted(5);
             Stop();
+            tcpServer.Stop();
 
-            Assert.EndsWith("Hello from plain", Assert.Single(lines));
+            Assert.StartsWith("<12>", line);
+            Assert.EndsWith(" Hello from bare", line);
             Assert.False(File.Exists(Path.Combine("config", PELNETOHelper.APPLYFILE)));
             Assert.Equal(BLEnumStatus.Processed, Saved(5).Status);
         }

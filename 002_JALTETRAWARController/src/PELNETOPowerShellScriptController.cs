@@ -112,7 +112,11 @@ namespace JALTETRA.WAR.Controller
                 {
                     return System.Text.Encoding.UTF8;
                 }
-                // UTF-32LE also starts with FF FE, so such files are reported as UTF-16LE here.
+                // UTF-32LE also starts with FF FE, so its four-byte mark is tested first.
+                if (bom[0] == 0xff && bom[1] == 0xfe && bom[2] == 0 && bom[3] == 0)
+                {
+                    return System.Text.Encoding.UTF32; //UTF-32LE
+                }
                 if (bom[0] == 0xff && bom[1] == 0xfe)
                 {
                     return System.Text.Encoding.Unicode; //UTF-16LE

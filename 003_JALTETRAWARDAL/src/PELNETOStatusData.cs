@@ -108,10 +108,13 @@ namespace JALTETRA.WAR.DAL
                         xwriter.WriteStartElement(BLCConfigurationConstants.TAGSCHEDULENAME);
                         xwriter.WriteElementString(BLCConfigurationConstants.TAGSCHEDULEID, objdo.SchID.ToString());
                         xwriter.WriteElementString(BLCConfigurationConstants.TAGSTATUS, objdo.Status.ToString());
-                        xwriter.WriteStartElement(BLCConfigurationConstants.TAGPSCRIPT);
+                        xwriter.WriteStartElement(BLCConfigurationConstants.TAGPSCRIPTS);
                         foreach (TELLENORPowerShellScript objpwr in objdo.Pwrshellscripts)
                         {
+                            xwriter.WriteStartElement(BLCConfigurationConstants.TAGSCRIPT);
                             xwriter.WriteElementString(objpwr.PSCName, objpwr.PSCDetails);
+                            xwriter.WriteElementString("LastExecutionStatus", objpwr.LastExecutionStatus);
+                            xwriter.WriteEndElement();
                         }
                         xwriter.WriteEndElement();
                         xwriter.WriteEndElement();

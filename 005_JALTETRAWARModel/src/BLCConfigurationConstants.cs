@@ -39,7 +39,6 @@ namespace JALTETRA.WAR.Enumerations
         public const string TAGPORTNUMBER = "PortNumber";
         public const string TAGPSCRIPTS = "PowerShellScripts";
         public const string TAGSCRIPT = "Script";
-        public const string TAGPSCRIPT = "PowerShellScript";
         public const string TAGPSPARAMS = "Parameters";
         public const string TAGPARAM = "Parameter";
         public const string TAGPSPARAMDATATYPE = "DataType";

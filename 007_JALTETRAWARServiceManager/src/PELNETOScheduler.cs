@@ -301,7 +301,7 @@ namespace JALTETRA.WAR.Service.Manager
 						ZENRENOLog.Log("PELNETOScheduler::SilverBulletReaderThread: The next Schedule: " + loMSchedule.SchID + " will run in " + loTimeSpan.TotalMinutes.ToString() +  " minutes", TraceLevel.Verbose);						
     
 						//Entry to Event Log
-						PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "The next Schedule: " + loMSchedule.SchID + " will run in " + loTimeSpan.ToString("h'h 'm'm 's's'"), EventLogEntryType.Information , (int)LogEvents.ScheduledEventStart);
+						PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "The next Schedule: " + loMSchedule.SchID + " will run in " + loTimeSpan.ToString("d'd 'h'h 'm'm 's's'"), EventLogEntryType.Information , (int)LogEvents.ScheduledEventStart);
 
 						//wait till the arrival date or till new WAR is available or an event is requested to be stopped		
 						int returnValue = WaitHandle.WaitAny(mwhTheNewSchedulesAvailableOrNotifySchedulestoExecute, loTimeSpan, false);
@@ -460,7 +460,7 @@ namespace JALTETRA.WAR.Service.Manager
 		private void CalculateScheduleNextRunTime(TELLENORSchedule ludoSchedule, DateTime currentDateTime)
 		{
 			// NextExecutionDateTime of MinValue marks a job not yet initialised, which takes its
-			// ScheduleTime as the first run.
+			// ScheduleTime as the first run; a weekly job takes the schedule's DayOfWeek.
 			try
 			{
 				// The clock-back branch runs before the overdue check. Its rebuilt time then goes

@@ -28,8 +28,8 @@ namespace JALTETRA.WAR.Service.ProcessScripts
         string mstrFilepath="";
         Client ludoclient;
         TCPClient ludoTCPClient;
-        int facility;
-        int level;
+        int facility = 1;
+        int level = 4;
         int lintMsgCount;
         private AutoResetEvent mmreTheWaitforProcessTocomplete = new AutoResetEvent(false);
         System.Management.Automation.PowerShell mcurrentpowershell;
@@ -120,10 +120,9 @@ namespace JALTETRA.WAR.Service.ProcessScripts
                                 // BeginInvoke is called.
                                 mcurrentpowershell = powershell;
                                 // Only the text after the first "#>" is run, which drops a leading
-                                // header block. If "#>" is absent, IndexOf returns -1 and the +2
-                                // makes this Substring(1), so the first character of the script is
-                                // dropped.
-                                powershell.AddScript(mudopwscript.PSCDetails.Substring(mudopwscript.PSCDetails.IndexOf("#>") + 2));
+                                // header block. If "#>" is absent, the whole script is run.
+                                int lintHeaderEnd = mudopwscript.PSCDetails.IndexOf("#>");
+                                powershell.AddScript(lintHeaderEnd < 0 ? mudopwscript.PSCDetails : mudopwscript.PSCDetails.Substring(lintHeaderEnd + 2));
                                
                                 if (mudopwscript.PSParameters != null)
                                 {
@@ -320,9 +319,6 @@ namespace JALTETRA.WAR.Service.ProcessScripts
                                 ludoclient = new Client();
                                 ludoclient.Port = Convert.ToInt32(mudoSchedule.ServerPort);
                                 ludoclient.HostIp = mudoSchedule.ServerIP;
-                                // facility and level are set only on the UDP path. The TCP path
-                                // uses whatever values these fields hold, which are zero if UDP
-                                // has never run.
                                 facility = 1;
                                 level = 4;
                             }

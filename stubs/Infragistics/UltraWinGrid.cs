@@ -787,6 +787,7 @@ namespace Infragistics.Win.UltraWinGrid
             view.ColumnHeadersVisible = gridBand == null || gridBand.ColHeadersVisible;
             view.RowHeadersVisible = layout.RowSelectors != DefaultableBoolean.False;
             view.SelectionMode = layout.CellClickAction == CellClickAction.RowSelect ? DataGridViewSelectionMode.FullRowSelect : DataGridViewSelectionMode.CellSelect;
+            view.EditMode = layout.CellClickAction == CellClickAction.EditAndSelectText ? DataGridViewEditMode.EditOnEnter : DataGridViewEditMode.EditOnKeystrokeOrF2;
             view.MultiSelect = select == SelectType.Extended;
         }
 

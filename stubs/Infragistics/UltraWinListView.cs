@@ -300,6 +300,7 @@ namespace Infragistics.Win.UltraWinListView
         private readonly ListView view = new ListView();
         private bool showing;
         private bool showQueued;
+        private UltraListViewItem activeItem;
 
         public UltraListView()
         {
@@ -310,7 +311,6 @@ namespace Infragistics.Win.UltraWinListView
             view.HideSelection = false;
             view.Dock = DockStyle.Fill;
             view.ItemChecked += (s, e) => ViewItemChecked(e.Item);
-            view.ItemActivate += (s, e) => ViewItemActivate();
             view.SelectedIndexChanged += (s, e) => ViewSelectionChanged();
             view.Resize += (s, e) => SizeMainColumn();
             Controls.Add(view);
@@ -435,12 +435,17 @@ namespace Infragistics.Win.UltraWinListView
             }
         }
 
+        /// <summary>
+        /// Raises ItemActivated when a click or a key makes another item the active one.
+        /// </summary>
         private void ViewItemActivate()
         {
-            ListViewItem viewItem = view.FocusedItem ?? (view.SelectedItems.Count > 0 ? view.SelectedItems[0] : null);
-            if (viewItem != null && viewItem.Tag is UltraListViewItem)
+            // Mono moves the focus after the selection when a key moves it.
+            ListViewItem viewItem = view.FocusedItem != null && view.FocusedItem.Selected ? view.FocusedItem : (view.SelectedItems.Count > 0 ? view.SelectedItems[0] : null);
+            if (viewItem != null && viewItem.Tag is UltraListViewItem && viewItem.Tag != activeItem)
             {
-                ItemActivated?.Invoke(this, new ItemActivatedEventArgs((UltraListViewItem)viewItem.Tag));
+                activeItem = (UltraListViewItem)viewItem.Tag;
+                ItemActivated?.Invoke(this, new ItemActivatedEventArgs(activeItem));
             }
         }
 
@@ -457,6 +462,7 @@ namespace Infragistics.Win.UltraWinListView
             }
             SelectedItems.Set(selected);
             OnItemSelectionChanged();
+            ViewItemActivate();
         }
 
         public void BeginInit()

@@ -114,6 +114,9 @@ namespace System.Management.Automation
                 catch (InvalidOperationException)
                 {
                 }
+                catch (System.ComponentModel.Win32Exception)
+                {
+                }
             }
         }
     }
