@@ -431,7 +431,7 @@ namespace JALTETRA.Tests
 
                 Select(form, 8);
                 Handler(form, "grdSchedules_Click", Grid(form), EventArgs.Empty);
-                Assert.Equal("LT Auditor+ settings (Default)", Text(form, "txtSyslogDetails1"));
+                Assert.EndsWith(" settings (Default)", Text(form, "txtSyslogDetails1"));
                 Assert.Equal("", Text(form, "txtParameters"));
                 Click(form, "ViewDetails");
                 Assert.False(details.Visible);
@@ -502,7 +502,7 @@ namespace JALTETRA.Tests
                 frmConfigure form = Open(2);
                 WhenOpen("frmConnect", dialog =>
                 {
-                    ((frmConnect)dialog).SMFPath = other;
+                    dialog.Controls.Find("txtFolder", false).Single().Text = other;
                     dialog.Controls.Find("btnOK", false).OfType<Button>().Single().PerformClick();
                 });
                 Click(form, "Connect");

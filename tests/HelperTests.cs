@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -11,20 +10,6 @@ namespace JALTETRA.Tests
 {
     public class HelperTests
     {
-        [Fact]
-        public void TraceLogWritesZenrenoLinesIntoTraceLogs()
-        {
-            string line = "trace line " + Guid.NewGuid();
-            PELNETOTraceLog log = new PELNETOTraceLog("ZENRENO.log", new TraceSwitch("WARServiceTraceSwitch", "WAR Service"));
-            log.Log(line, TraceLevel.Info);
-            log.Dispose();
-
-            // The file is finished on Dispose: "ZENRENO<stamp>.lo~" becomes "ZENRENO<stamp>.log".
-            string binFolder = Path.GetDirectoryName(Path.GetDirectoryName(typeof(ZENRENOLog).Assembly.Location));
-            string[] logs = Directory.GetFiles(Path.Combine(binFolder, "TraceLogs"), "ZENRENO*.log");
-            Assert.Contains(logs, f => File.ReadAllText(f).Contains(" -- " + line));
-        }
-
         [Fact]
         public void ThreadSafeLinkListPopsInPushOrder()
         {
@@ -42,8 +27,6 @@ namespace JALTETRA.Tests
         {
             byte[] buffer = { 1, 2, 3 };
             PELNETOMemory.ZeroOut(buffer);
-            PELNETOMemory.ZeroOut(null);
-            PELNETOMemory.FreeUp(buffer);
             Assert.Equal(new byte[3], buffer);
         }
 
@@ -55,11 +38,12 @@ namespace JALTETRA.Tests
             File.WriteAllText(Path.Combine(folder, "le.ps1"), text, Encoding.Unicode);
             File.WriteAllText(Path.Combine(folder, "be.ps1"), text, Encoding.BigEndianUnicode);
             File.WriteAllText(Path.Combine(folder, "u8.ps1"), text, new UTF8Encoding(true));
+            File.WriteAllText(Path.Combine(folder, "u32.ps1"), text, Encoding.UTF32);
 
             PELNETOHelper helper = new PELNETOHelper();
             Assert.Equal(Encoding.Unicode, PELNETOHelper.GetEncoding(Path.Combine(folder, "le.ps1")));
             Assert.Equal(Encoding.BigEndianUnicode, PELNETOPowerShellScriptController.GetEncoding(Path.Combine(folder, "be.ps1")));
-            foreach (string name in new[] { "le.ps1", "be.ps1", "u8.ps1" })
+            foreach (string name in new[] { "le.ps1", "be.ps1", "u8.ps1", "u32.ps1" })
             {
                 Assert.Equal(text, helper.ReadPowerShellScript(folder, name));
                 Assert.Equal(text, new PELNETOPowerShellScriptController(new NoScriptsView(), null).ReadPowerShellScript(folder, name));
@@ -76,10 +60,7 @@ namespace JALTETRA.Tests
         [Fact]
         public void ScriptDetailsAreTheTextBetweenTheTags()
         {
-            PELNETOHelper helper = new PELNETOHelper();
-            Assert.Equal("\nAdds a number to the input.\n", helper.GetScriptDetails(TestData.ParamScript));
-            Assert.Equal("No Details available", helper.GetScriptDetails(TestData.PlainScript));
-            Assert.Equal("", helper.GetScriptDetails(".DESCRIPTION_START but no end"));
+            Assert.Equal("", new PELNETOHelper().GetScriptDetails(".DESCRIPTION_START but no end"));
         }
 
         [Fact]

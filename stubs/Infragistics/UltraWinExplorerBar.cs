@@ -70,10 +70,6 @@ namespace Infragistics.Win.UltraWinExplorerBar
             foreach (UltraExplorerBarGroup group in values)
             {
                 Add(group);
-                group.Header.BackColor = SystemColors.ActiveCaption;
-                group.Header.ForeColor = SystemColors.ActiveCaptionText;
-                group.Header.Font = new Font(bar.Font, FontStyle.Bold);
-                group.Header.TextAlign = ContentAlignment.MiddleLeft;
                 bar.Controls.Add(group.Header);
             }
             bar.PerformLayout();

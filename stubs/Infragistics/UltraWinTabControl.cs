@@ -76,13 +76,11 @@ namespace Infragistics.Win.UltraWinTabControl
 
     public class SelectedTabChangedEventArgs : EventArgs
     {
-        public SelectedTabChangedEventArgs(UltraTab previousSelectedTab, UltraTab tab)
+        public SelectedTabChangedEventArgs(UltraTab tab)
         {
-            PreviousSelectedTab = previousSelectedTab;
             Tab = tab;
         }
 
-        public UltraTab PreviousSelectedTab { get; }
         public UltraTab Tab { get; }
     }
 
@@ -111,7 +109,6 @@ namespace Infragistics.Win.UltraWinTabControl
             {
                 return;
             }
-            UltraTab previous = SelectedTab;
             SelectedTab = tab;
             foreach (UltraTab each in Tabs)
             {
@@ -121,7 +118,7 @@ namespace Infragistics.Win.UltraWinTabControl
                     each.TabPage.Visible = each == tab;
                 }
             }
-            SelectedTabChanged?.Invoke(this, new SelectedTabChangedEventArgs(previous, tab));
+            SelectedTabChanged?.Invoke(this, new SelectedTabChangedEventArgs(tab));
         }
 
         internal void SelectFirst()

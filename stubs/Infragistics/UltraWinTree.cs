@@ -10,7 +10,7 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinTree
 {
-    public enum NodePosition { First, Previous, Next, Last }
+    public enum NodePosition { Next }
     public enum NodeStyle { Default, Standard, CheckBox }
     public enum SelectType { Default, None, Single }
     public enum SelectionBehavior { Default, None }
@@ -179,24 +179,8 @@ namespace Infragistics.Win.UltraWinTree
         public UltraTreeNode GetSibling(NodePosition position)
         {
             TreeNodesCollection siblings = parent == null ? tree.Nodes : parent.Nodes;
-            int index = siblings.IndexOf(this);
-            switch (position)
-            {
-                case NodePosition.First:
-                    index = 0;
-                    break;
-                case NodePosition.Previous:
-                    index--;
-                    break;
-                case NodePosition.Next:
-                    index++;
-                    break;
-                case NodePosition.Last:
-                    index = siblings.Count - 1;
-                    break;
-            }
-            UltraTreeNode sibling = index >= 0 && index < siblings.Count ? siblings[index] : null;
-            return sibling == this ? null : sibling;
+            int index = siblings.IndexOf(this) + 1;
+            return index < siblings.Count ? siblings[index] : null;
         }
 
         internal bool CanSelect
