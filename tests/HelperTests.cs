@@ -58,7 +58,7 @@ namespace JALTETRA.Tests
         }
 
         [Fact]
-        public void ScriptDetailsAreTheTextBetweenTheTags()
+        public void ScriptDetailsWithoutTheEndTagAreEmpty()
         {
             Assert.Equal("", new PELNETOHelper().GetScriptDetails(".DESCRIPTION_START but no end"));
         }

@@ -2,7 +2,6 @@
 // project's callers. The bar stacks its groups, each a caption over its container control.
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Drawing;
 using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinExplorerBar
