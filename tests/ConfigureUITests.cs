@@ -388,12 +388,20 @@ namespace JALTETRA.Tests
 
                     Field<UltraCombo>(dialog, "ultCmbFrequency").Rows[2].Selected = true;
                     Field<UltraCombo>(dialog, "ultCmbDayOfWeek").Rows[2].Selected = true;
+                    // A schedule file that cannot be written is reported, and the dialog stays open.
+                    string blocked = Path.Combine(folder, "config", "WAR.xml");
+                    Directory.CreateDirectory(blocked);
+                    AnswerMessageBox(messages);
+                    Click(dialog, "Save");
+                    Assert.StartsWith("Error occured while saving the schedule.", messages.Last());
+                    Assert.True(dialog.Visible);
+                    Directory.Delete(blocked);
                     Click(dialog, "Save");
                     Assert.False(dialog.Visible);
                 });
                 File.Delete(Path.Combine(folder, "config", "Apply.cfg"));
                 Click(form, "Schedule");
-                Assert.Equal(6, messages.Count);
+                Assert.Equal(7, messages.Count);
 
                 TELLENORSchedule saved = ReadSchedules(folder).Last();
                 Assert.Equal(9, saved.SchID);
@@ -533,6 +541,14 @@ namespace JALTETRA.Tests
                 schedules.Add(Schedule(30, "Added", "", "Plain"));
                 WriteSchedules(folder, schedules.ToArray());
                 Click(form, "Refresh");
+                Assert.Equal(new[] { "8", "3", "30" }, GridColumn(form, 0));
+
+                // A reload from the watcher's thread and a Refresh at once show each row once.
+                Thread watcher = new Thread(() => Handler(form, "FileCreated", null, null));
+                watcher.Start();
+                Thread.Sleep(20);
+                Click(form, "Refresh");
+                watcher.Join();
                 Assert.Equal(new[] { "8", "3", "30" }, GridColumn(form, 0));
             });
         }

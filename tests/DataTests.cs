@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.IO;
+using System.Linq;
 using System.Text;
 using JALTETRA.WAR.Controller;
 using JALTETRA.WAR.DAL;
@@ -27,10 +28,16 @@ namespace JALTETRA.Tests
             Assert.False(File.Exists(xml));
             Assert.DoesNotContain("Disk report", Encoding.UTF8.GetString(File.ReadAllBytes(xml.Replace(".xml", ".cfg"))));
             Assert.Equal("Disk report", ((TELLENORSchedule)Assert.Single(data.GetSchedulesData(xml))).SchDesc);
+
+            // A schedule file that does not decrypt is left as it was, and the update fails.
+            string other = Path.Combine(TestData.NewFolder(), "WAR.xml");
+            File.WriteAllText(other.Replace(".xml", ".cfg"), "not encrypted");
+            Assert.False(data.UpdateXMLFile(other, new ArrayList { sch }));
+            Assert.Equal("not encrypted", File.ReadAllText(other.Replace(".xml", ".cfg")));
         }
 
         [Fact]
-        public void ScriptFolderSkipsOtherFilesAndEndsAtOneThatDoesNotDecrypt()
+        public void ScriptFolderSkipsOtherFilesAndOneThatDoesNotDecrypt()
         {
             string folder = TestData.NewFolder();
             TestData.WriteEncryptedScript(folder, "Plain", TestData.PlainScript);
@@ -40,8 +47,8 @@ namespace JALTETRA.Tests
             System.Threading.Thread.Sleep(1100);
             TestData.WriteEncryptedScript(folder, "GetSum", TestData.ParamScript);
 
-            // The scripts before the file that does not decrypt stay; those after it are lost.
-            Assert.Equal("Plain", ((TELLENORPowerShellScript)Assert.Single(new PELNETOPowerShellScriptData().GetPowerShellFiles(folder))).PSCName);
+            // The scripts before and after the file that does not decrypt are listed.
+            Assert.Equal(new[] { "Plain", "GetSum" }, new PELNETOPowerShellScriptData().GetPowerShellFiles(folder).Cast<TELLENORPowerShellScript>().Select(p => p.PSCName));
         }
 
         class StatusView : IStatusView
@@ -75,6 +82,9 @@ namespace JALTETRA.Tests
             Assert.Equal(BLEnumStatus.Failed, row.Status);
             Assert.Equal(new[] { "GetSum", "Plain" }, new[] { ((TELLENORPowerShellScript)row.Pwrshellscripts[0]).PSCName, ((TELLENORPowerShellScript)row.Pwrshellscripts[1]).PSCName });
             Assert.Equal("Error boom", ((TELLENORPowerShellScript)row.Pwrshellscripts[0]).LastExecutionStatus);
+
+            // A status file that cannot be written is not reported as saved.
+            Assert.ThrowsAny<IOException>(() => new PELNETOStatusData().WritetoStatusFile(Path.Combine(statusFile, "missing"), new ArrayList { status }));
         }
     }
 }

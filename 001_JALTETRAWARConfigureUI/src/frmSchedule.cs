@@ -147,8 +147,8 @@ namespace JALTETRA.WAR.Configure.UI
                         
                         
 
-                        // Save logs its own exceptions and does not rethrow, so the form closes
-                        // whether or not saving succeeded.
+                        // Save shows and rethrows a failure, so the form closes only once the
+                        // schedule is saved.
                         Save();
                         this.Close();
                         break;
@@ -181,10 +181,10 @@ namespace JALTETRA.WAR.Configure.UI
 
         public void Save()
         {
+            TELLENORSchedule mudoSchedule = new TELLENORSchedule();
             try
             {
                 PELNETOHelper mudohelper=new PELNETOHelper();
-                TELLENORSchedule mudoSchedule = new TELLENORSchedule();
                 // Schedules can be set to null through its setter. In that case a new list is
                 // created and the first ID is 1.
                 if (mudoSchedules == null)
@@ -221,7 +221,7 @@ namespace JALTETRA.WAR.Configure.UI
                 mudoSchedule.Runtime = dtpTime.Value;
                 mudoSchedule.RunDate = dtpDate.DateTime;
                 // The combo text must match an enum member name exactly. Otherwise Enum.Parse
-                // throws, the catch logs it, and nothing is added or saved.
+                // throws, the catch logs and shows it, and nothing is added or saved.
                 mudoSchedule.Frequency = (BLEnumFrequency)(Enum.Parse(typeof(BLEnumFrequency), ultCmbFrequency.Text));
 
                 // Parsed and stored for every frequency, not only Weekly.
@@ -250,6 +250,10 @@ namespace JALTETRA.WAR.Configure.UI
                                                        "Error Occured in method frmSchedule::Save(). Error :  " + ex.Message,
                                                        System.Diagnostics.EventLogEntryType.Error,
                                                        5005);
+                // The unsaved schedule leaves the list, so a second Save does not add it twice.
+                mudoSchedules.Remove(mudoSchedule);
+                MessageBox.Show("Error occured while saving the schedule. " + ex.Message, "LT Auditor+ Windows Assessment", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                throw;
             }
         }
         private void ultCmbFrequency_ValueChanged(object sender, EventArgs e)

@@ -13,6 +13,7 @@ namespace JALTETRA.WAR.Controller
         private IConfiguresView _ISchview;
         private IList _Schedules;
         private TELLENORSchedule _selectedSchedule;
+        private readonly object _loadLock = new object();
 
         public PELNETOConfigureController(IConfiguresView pSchview,IList pSchedule)
         {
@@ -42,15 +43,20 @@ namespace JALTETRA.WAR.Controller
         {
             try
             {
-                _ISchview.ClearSCHGrid();
-                // The grid is cleared before reloading. If the load fails, the grid stays empty
-                // while the previous list is still held.
-                GetSchedules(pstrFileName);
-                if (_Schedules != null)
+                // Reloads come from the UI thread, the form's workers and the watcher; one runs
+                // at a time, so their rows do not interleave.
+                lock (_loadLock)
                 {
-                    foreach (TELLENORSchedule sch in _Schedules)
+                    _ISchview.ClearSCHGrid();
+                    // The grid is cleared before reloading. If the load fails, the grid stays empty
+                    // and no list is held.
+                    GetSchedules(pstrFileName);
+                    if (_Schedules != null)
                     {
-                        _ISchview.AddSchedulesToGrid(sch);
+                        foreach (TELLENORSchedule sch in _Schedules)
+                        {
+                            _ISchview.AddSchedulesToGrid(sch);
+                        }
                     }
                 }
             }
@@ -69,6 +75,7 @@ namespace JALTETRA.WAR.Controller
             }
             catch (Exception ex)
             {
+                _Schedules = null;
                 JALTETRA.WAR.Helper.PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Error Occured in method PELNETOConfigureController::GetSchedules(). Error :  " + ex.Message, System.Diagnostics.EventLogEntryType.Error, 5005); 
             }
         }

@@ -39,6 +39,8 @@ namespace JALTETRA.WAR.Controller
             catch (Exception ex)
             {
                 JALTETRA.WAR.Helper.PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Error Occured in method PELNETOScheduleController:: Save(). Error :  " + ex.Message, System.Diagnostics.EventLogEntryType.Error, 5005); 
+                // The caller must know that the schedules were not saved.
+                throw;
             }
         }
 

@@ -43,19 +43,28 @@ namespace JALTETRA.WAR.DAL
 
                 foreach (FileInfo fInfo in fileInfo)
                 {
-                    if (fInfo.Extension == ".ps1")
+                    if (string.Equals(fInfo.Extension, ".ps1", StringComparison.OrdinalIgnoreCase))
                     {
-                        pstrFileDetails = PELNETOTripleDESProvider.DecryptPSFile(fInfo.FullName, Guid.Parse(CipherKey));
-                        pstrAbout = GetScriptAbout(pstrFileDetails);
-                        dolparams = GetParameters(pstrFileDetails);
-                        doPSScript = new TELLENORPowerShellScript(fInfo.Name.Replace(".ps1", " ").Trim(),
-                                                pstrFileDetails,
-                                                pstrAbout.Trim(),
-                                                "",dolparams);
-                        dolPSScripts.Add(doPSScript);
+                        // A file that cannot be read or decrypted is logged and skipped; the
+                        // other scripts are still listed.
+                        try
+                        {
+                            pstrFileDetails = PELNETOTripleDESProvider.DecryptPSFile(fInfo.FullName, Guid.Parse(CipherKey));
+                            pstrAbout = GetScriptAbout(pstrFileDetails);
+                            dolparams = GetParameters(pstrFileDetails);
+                            doPSScript = new TELLENORPowerShellScript(fInfo.Name.Replace(".ps1", " ").Trim(),
+                                                    pstrFileDetails,
+                                                    pstrAbout.Trim(),
+                                                    "",dolparams);
+                            dolPSScripts.Add(doPSScript);
 
-                        count++;
-                        pstrFileDetails = "";
+                            count++;
+                            pstrFileDetails = "";
+                        }
+                        catch (Exception ex)
+                        {
+                            PELNETOEventLogStatusWriter.WriteEntry(BLCConfigurationConstants.EVENTSOURCENAME, "Error Occured in method PELNETOPowerShellScriptData::GetPowerShellFiles(). File : " + fInfo.Name + " Error :  " + ex.Message, EventLogEntryType.Error, (int)BLEnumLogMessageID.ApplicationException);
+                        }
                     }
                 }
             }
@@ -185,6 +194,9 @@ namespace JALTETRA.WAR.DAL
                                 enumDataType = BLEnumPSDataType.XML;
                                 break;
                             default:
+                                // A type that matches no case is read as a string, not as the
+                                // previous parameter's type.
+                                enumDataType = BLEnumPSDataType.String;
                                 break;
                         }
                         #endregion

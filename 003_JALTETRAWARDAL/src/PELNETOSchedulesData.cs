@@ -78,7 +78,7 @@ namespace JALTETRA.WAR.DAL
                         {
 
                             PELNETOHelper dohelp = new PELNETOHelper();
-                            pstrFileDetails = dohelp.GetScriptDetails(item.InnerText);
+                            pstrFileDetails = dohelp.GetScriptDetails(item.FirstChild.InnerText);
                             if (item.LastChild.Name == BLCConfigurationConstants.TAGPSPARAMS)
                             {
                                 dolparams = new ArrayList();
@@ -142,9 +142,10 @@ namespace JALTETRA.WAR.DAL
             PELNETOHelper dohelper = new PELNETOHelper();
             XmlDocument dodoc = new XmlDocument();
             StringBuilder pstrbs = new StringBuilder();
+            XmlTextWriter xwriter = null;
             try
             {
-                XmlTextWriter xwriter = new XmlTextWriter(pstrFileName, Encoding.UTF8);
+                xwriter = new XmlTextWriter(pstrFileName, Encoding.UTF8);
                 xwriter.Formatting = Formatting.Indented;
                 xwriter.WriteStartElement(BLCConfigurationConstants.TAGWARCONFIGDETAILS);
                 if (pudoSchedules.Count > 0)
@@ -203,7 +204,13 @@ namespace JALTETRA.WAR.DAL
             }
             catch (Exception ex)
             {
+                // The file is released and the schedule file is left as it was; the caller is told.
+                if (xwriter != null)
+                {
+                    xwriter.Close();
+                }
                 PELNETOEventLogStatusWriter.WriteEntry(BLCConfigurationConstants.EVENTSOURCENAME, "Error Occured in method PELNETOSchedulesData::WritetoFile(). Error :  " + ex.Message, EventLogEntryType.Error, (int)BLEnumLogMessageID.ApplicationException);
+                throw;
             }
             dodoc.Load(pstrFileName);
             PELNETOTripleDESProvider.EncryptFile(dodoc, pstrFileName.Replace(".xml", ".cfg"), Guid.Parse(CipherKey));
@@ -256,6 +263,8 @@ namespace JALTETRA.WAR.DAL
                     }
                     element = (XmlElement)element.NextSibling;
                 }
+                PELNETOTripleDESProvider.EncryptFile(xmlDoc, pstrFileName.Replace(".xml", ".cfg"), Guid.Parse(CipherKey));
+                pstauts = true;
             }
             catch (Exception oex)
             {
@@ -264,8 +273,6 @@ namespace JALTETRA.WAR.DAL
             }
             finally
             {
-                PELNETOTripleDESProvider.EncryptFile(xmlDoc, pstrFileName.Replace(".xml", ".cfg"), Guid.Parse(CipherKey));
-                pstauts = true;
                 xmlDoc = null;
             }
             return pstauts;

@@ -50,7 +50,7 @@ namespace JALTETRA.WAR.DAL
                         {
 
                             PELNETOHelper dohelp = new PELNETOHelper();
-                            pstrFileDetails = dohelp.GetScriptDetails(item.InnerText);
+                            pstrFileDetails = dohelp.GetScriptDetails(item.FirstChild.InnerText);
                             TELLENORPowerShellScript doScript = new TELLENORPowerShellScript(item.FirstChild.Name.Replace(".ps1", " ").Trim(),
                                                                                 "", 
                                                                                 pstrFileDetails, 
@@ -88,6 +88,7 @@ namespace JALTETRA.WAR.DAL
         {
             PELNETOHelper dohelper = new PELNETOHelper();
             int counter = 0;
+            XmlTextWriter xwriter = null;
             try
             {
                 if (File.Exists(pstrFileName))
@@ -97,7 +98,7 @@ namespace JALTETRA.WAR.DAL
                 XmlDocument dodoc = new XmlDocument();
                 StringBuilder pstrbs = new StringBuilder();
 
-                XmlTextWriter xwriter = new XmlTextWriter(pstrFileName, null);
+                xwriter = new XmlTextWriter(pstrFileName, null);
                 xwriter.Formatting = Formatting.Indented;
                 xwriter.WriteStartElement(BLCConfigurationConstants.TAGWARCONFIGDETAILS);
                 if (pudostatus.Count > 0)
@@ -127,7 +128,13 @@ namespace JALTETRA.WAR.DAL
             }
             catch (Exception ex)
             {
+                // The file is released and the caller is told that the status was not saved.
+                if (xwriter != null)
+                {
+                    xwriter.Close();
+                }
                 PELNETOEventLogStatusWriter.WriteEntry(BLCConfigurationConstants.EVENTSOURCENAME, "Error Occured in method WritetoStatusFile(). Error :  " + ex.Message, EventLogEntryType.Error, (int)BLEnumLogMessageID.ApplicationException);
+                throw;
             }
         }
         #endregion
