@@ -20,6 +20,9 @@ namespace JALTETRA.Tests
             list.Push("c");
             Assert.Equal(new object[] { "b", "c", null }, new[] { list.Pop(), list.Pop(), list.Pop() });
             Assert.Equal(0, list.Count);
+            list.DoNotAdd = true;
+            list.Push("d");
+            Assert.Equal(0, list.Count);
         }
 
         [Fact]

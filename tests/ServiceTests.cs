@@ -240,6 +240,18 @@ namespace JALTETRA.Tests
         }
 
         [Fact]
+        public void ASingleScheduleMonthsAheadIsWaitedFor()
+        {
+            data.WritetoFile(WarXml, new ArrayList { Schedule(7, BLEnumFrequency.Single, DateTime.Now.AddDays(40), "Plain") });
+            service.Start();
+            Thread.Sleep(2000);
+            Stop();
+
+            // Written once: the wait is longer than WaitAny takes at a time.
+            Assert.Single(EventMessages(), m => m.StartsWith("The next Schedule: 7 will run in "));
+        }
+
+        [Fact]
         public void StoppedServiceRunsNothing()
         {
             data.WritetoFile(WarXml, new ArrayList { Schedule(6, BLEnumFrequency.Single, DateTime.Now.AddSeconds(6), "Plain") });
@@ -258,9 +270,9 @@ namespace JALTETRA.Tests
             string traceLogs = Path.Combine(Path.GetDirectoryName(Path.GetDirectoryName(config)), "TraceLogs");
             try
             {
-                // Level 2 on a re-read is Info; the log reloads at most once in 15 seconds.
+                // Level 3 is Info, as at startup; the log reloads at most once in 15 seconds.
                 string edited = original.Replace("\"TraceLogLifeTime\" value=\"0\"", "\"TraceLogLifeTime\" value=\"1500\"")
-                                        .Replace("\"WARServiceTraceSwitch\" value=\"0\"", "\"WARServiceTraceSwitch\" value=\"2\"");
+                                        .Replace("\"WARServiceTraceSwitch\" value=\"0\"", "\"WARServiceTraceSwitch\" value=\"3\"");
                 for (int i = 0; i < 40 && ZENRENOLog.TraceLogSwitch.Level != TraceLevel.Info; i++)
                 {
                     File.WriteAllText(config, edited);
@@ -280,6 +292,17 @@ namespace JALTETRA.Tests
             {
                 File.WriteAllText(config, original);
             }
+
+            // A file started in the second of a finished one gets the next second's stamp.
+            string name = "Twice" + Guid.NewGuid().ToString("N");
+            using (PELNETOTraceLog log = new PELNETOTraceLog(name + ".log", new TraceSwitch(name, "") { Level = TraceLevel.Info }))
+            {
+                log.Log("first", TraceLevel.Info);
+                log.CreateNew();
+                log.Log("second", TraceLevel.Info);
+                log.CreateNew();
+            }
+            Assert.Equal(2, Directory.GetFiles(traceLogs, name + "*.log").Length);
         }
     }
 }

@@ -96,7 +96,7 @@ namespace JALTETRA.WAR.Controller
             {
                 byte[] bom = new byte[4];
 
-                using (System.IO.FileStream file = new System.IO.FileStream(filename, System.IO.FileMode.Open))
+                using (System.IO.FileStream file = new System.IO.FileStream(filename, System.IO.FileMode.Open, System.IO.FileAccess.Read))
                 {
                     file.Read(bom, 0, 4);
                 }
@@ -127,7 +127,7 @@ namespace JALTETRA.WAR.Controller
                 }
                 if (bom[0] == 0 && bom[1] == 0 && bom[2] == 0xfe && bom[3] == 0xff)
                 {
-                    return System.Text.Encoding.UTF32;
+                    return new System.Text.UTF32Encoding(true, true); //UTF-32BE
                 }
             }
             catch (Exception ex)

@@ -76,6 +76,10 @@ namespace JALTETRA.WAR.Helper
             }
             finally
             {
+                if (regkey != null)
+                {
+                    regkey.Close();
+                }
                 regkey = null;
             }
         }
@@ -133,7 +137,7 @@ namespace JALTETRA.WAR.Helper
         {
             // Read the BOM
             byte[] bom = new byte[4];
-            using (var file = new System.IO.FileStream(filename, System.IO.FileMode.Open))
+            using (var file = new System.IO.FileStream(filename, System.IO.FileMode.Open, System.IO.FileAccess.Read))
             {
                 // Bytes a short file does not supply stay zero, so a file under four bytes never
                 // matches the UTF-32 test.
@@ -148,7 +152,7 @@ namespace JALTETRA.WAR.Helper
             if (bom[0] == 0xff && bom[1] == 0xfe && bom[2] == 0 && bom[3] == 0) return System.Text.Encoding.UTF32; //UTF-32LE
             if (bom[0] == 0xff && bom[1] == 0xfe) return System.Text.Encoding.Unicode; //UTF-16LE
             if (bom[0] == 0xfe && bom[1] == 0xff) return System.Text.Encoding.BigEndianUnicode; //UTF-16BE
-            if (bom[0] == 0 && bom[1] == 0 && bom[2] == 0xfe && bom[3] == 0xff) return System.Text.Encoding.UTF32;
+            if (bom[0] == 0 && bom[1] == 0 && bom[2] == 0xfe && bom[3] == 0xff) return new System.Text.UTF32Encoding(true, true); //UTF-32BE
             return System.Text.Encoding.Default;
         }
         #endregion FILE CHARACTER ENCODING
@@ -190,16 +194,17 @@ namespace JALTETRA.WAR.Helper
             catch (Exception ex)
             {
                 string strDevelopError = "";
-                // If the runspace could not be created or opened the pipeline is still null here,
-                // and this line throws out of the catch.
-                if (scriptRunningPipeline.Error.Count > 0)
+                // If the runspace could not be created or opened there is no pipeline and no
+                // error record to add.
+                if (scriptRunningPipeline != null && scriptRunningPipeline.Error.Count > 0)
                 {
-                    System.Collections.ObjectModel.Collection<ErrorRecord> objErrorCollection = scriptRunningPipeline.Error.Read() as Collection<ErrorRecord>;
+                    // The reader holds each error record wrapped in a PSObject.
+                    System.Collections.ObjectModel.Collection<object> objErrorCollection = scriptRunningPipeline.Error.ReadToEnd();
                     if (objErrorCollection != null)
                     {
-                        foreach (ErrorRecord erItem in objErrorCollection)
+                        foreach (PSObject erItem in objErrorCollection)
                         {
-                            strDevelopError = strDevelopError + erItem.Exception.Message;
+                            strDevelopError = strDevelopError + ((ErrorRecord)erItem.BaseObject).Exception.Message;
                         }
                     }
                 }
@@ -209,9 +214,11 @@ namespace JALTETRA.WAR.Helper
             {
                 stringBuilder = null;
                 outputCollection = null;
-                // Runs on every path, so a failure before the runspace exists raises a null
-                // reference from the finally block.
-                ExectionRunspace.Dispose();
+                // Runs on every path; before the runspace exists there is nothing to dispose.
+                if (ExectionRunspace != null)
+                {
+                    ExectionRunspace.Dispose();
+                }
             }
         }
         #endregion POWER SHELL OPERATIONS

@@ -57,6 +57,11 @@ namespace JALTETRA.WAR.Helper
 
 		public virtual void Push( object e )
 		{
+			// A list closed to additions keeps what it holds and takes nothing more.
+			if ( mblnDoNotAdd )
+			{
+				return;
+			}
 			mMutex.WaitOne();
 			PELNETOThreadSafeLinkList.Node udoNewNode = new Node();
 			udoNewNode.Data = e;

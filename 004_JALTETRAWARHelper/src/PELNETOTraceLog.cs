@@ -97,7 +97,10 @@ namespace JALTETRA.WAR.Helper
             // later.
             if(mobjTraceSwitch.Level> TraceLevel.Off)
             {
-                mobjTraceLogs.Add(this);
+                lock(mobjTraceLogs)
+                {
+                    mobjTraceLogs.Add(this);
+                }
             }
         }
 
@@ -153,13 +156,17 @@ namespace JALTETRA.WAR.Helper
         }
 
         /// <summary>
-        /// Runs on a thread-pool thread; each CreateNew takes that instance's own lock.
+        /// Runs on a thread-pool thread; each CreateNew takes that instance's own lock. The list is
+        /// locked while it is walked, as instances are added and removed on other threads.
         /// </summary>
         private static void TraceLogTimer(object status)
         {
-            foreach (PELNETOTraceLog curentBLogInstance in mobjTraceLogs)
+            lock(mobjTraceLogs)
             {
-                curentBLogInstance.CreateNew();
+                foreach (PELNETOTraceLog curentBLogInstance in mobjTraceLogs)
+                {
+                    curentBLogInstance.CreateNew();
+                }
             }
         }
         #endregion  "Private Methods"
@@ -247,18 +254,19 @@ namespace JALTETRA.WAR.Helper
                         }
                     }
 
-                    // The numbers here do not follow TraceLevel values: 3 and any unknown value
-                    // mean Off, 4 means Verbose.
+                    // The numbers follow TraceLevel values, as the switch reads them at startup:
+                    // 1 Error, 2 Warning, 3 Info, 4 Verbose; 5 also means Warning, and any
+                    // other value means Off.
                     switch (intServiceTraceSwitch)
                     {
                         case 1:
                             this.mobjTraceSwitch.Level = TraceLevel.Error;
                             break;
                         case 2:
-                            this.mobjTraceSwitch.Level = TraceLevel.Info;
+                            this.mobjTraceSwitch.Level = TraceLevel.Warning;
                             break;
                         case 3:
-                            this.mobjTraceSwitch.Level = TraceLevel.Off;
+                            this.mobjTraceSwitch.Level = TraceLevel.Info;
                             break;
                         case 4:
                             this.mobjTraceSwitch.Level = TraceLevel.Verbose;
@@ -295,9 +303,12 @@ namespace JALTETRA.WAR.Helper
             this.CreateNew();
 
             // Instances switched off are never taken out of the rotation list here.
-            if(this.mobjTraceSwitch.Level> TraceLevel.Off && !mobjTraceLogs.Contains(this))
+            lock(mobjTraceLogs)
             {
-                mobjTraceLogs.Add(this);
+                if(this.mobjTraceSwitch.Level> TraceLevel.Off && !mobjTraceLogs.Contains(this))
+                {
+                    mobjTraceLogs.Add(this);
+                }
             }
 
             // We need to restart the timer
@@ -413,12 +424,17 @@ namespace JALTETRA.WAR.Helper
 
                     string strDateTimeCreated = DateTime.Now.ToUniversalTime().ToString(PELNETOTraceLog.DATETIMESTAMP);
                     //
-                    // Let's check wagain to make sure that we are uniquely identifialbe
+                    // Let's check wagain to make sure that we are uniquely identifialbe, also
+                    // against a finished file of the same second
                     //
                     while(File.Exists(Path.Combine(mstrTraceLogsPath, 
                                       strLogFileName   + 
                                       strDateTimeCreated    +  
-                                      strLogFileExtension)))
+                                      strLogFileExtension)) ||
+                          File.Exists(Path.Combine(mstrTraceLogsPath, 
+                                      strLogFileName   + 
+                                      strDateTimeCreated    +  
+                                      strLogFileExtension.Substring(0,strLogFileExtension.Length-1) + "g")))
                     {
                         // Stamps have one-second resolution, so this waits for the next second.
                         Thread.Sleep(1000); // Just wait 1 sec ond and try again
@@ -474,7 +490,10 @@ namespace JALTETRA.WAR.Helper
             {
                 try
                 {
-                    mobjTraceLogs.Remove(this);
+                    lock(mobjTraceLogs)
+                    {
+                        mobjTraceLogs.Remove(this);
+                    }
                     CloseLogFile();
                 }
                 catch 

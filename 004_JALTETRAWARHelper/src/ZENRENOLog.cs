@@ -23,6 +23,10 @@ namespace JALTETRA.WAR.Helper
         /// </summary>
         DateTime mudoConfigSettingsChanged = DateTime.Now;
         /// <summary>
+        /// Held for the life of the log, so that the watcher is not collected.
+        /// </summary>
+        FileSystemWatcher mobjConfigWatcher;
+        /// <summary>
         /// Creates the service trace log and watches its configuration file.
         /// </summary>
         private ZENRENOLog()
@@ -68,9 +72,9 @@ namespace JALTETRA.WAR.Helper
                 if (Directory.Exists(strAppPath))
                 {
                     FileSystemWatcher oREFILEWatcher = null;
-                    // The watcher is kept only in a local and never disposed; event registration
-                    // is what ties it to this instance.
+                    // The watcher is kept in a field and never disposed.
                     oREFILEWatcher = new FileSystemWatcher(strAppPath, Process_CONFIG_FILE_NAME);
+                    mobjConfigWatcher = oREFILEWatcher;
                     oREFILEWatcher.NotifyFilter = NotifyFilters.FileName | NotifyFilters.LastWrite;
                     oREFILEWatcher.EnableRaisingEvents = true;
                     oREFILEWatcher.Changed += new FileSystemEventHandler(ReadConfigSettings);

@@ -36,7 +36,7 @@ namespace JALTETRA.WAR.Service.Manager
 		private System.Threading.AutoResetEvent mareTheReaderHasStoppedSendingSyssToConsumer = new System.Threading.AutoResetEvent(false);
 		/// <summary>
 		/// Manual reset, so once the thread has ended, every later Stop call waits on it and
-		/// returns at once.
+		/// returns at once; Start resets it for the new thread.
 		/// </summary>
 		private System.Threading.ManualResetEvent mmreTheSilverBulletReaderThreadHasStopped = new System.Threading.ManualResetEvent(false);
 		/// <summary>
@@ -161,6 +161,9 @@ namespace JALTETRA.WAR.Service.Manager
 				mthrSilverBulletReaderThread.Name = "Scheduler Thread: ";
 				//Run the scheduler thread at the highest priority
 				mthrSilverBulletReaderThread.Priority = ThreadPriority.Highest;
+				// Marked active before it starts, so a Stop that comes at once still waits for it.
+				mmreTheSilverBulletReaderThreadHasStopped.Reset();
+				mblnTheEventLogReaderThreadIsActive = true;
 				mthrSilverBulletReaderThread.Start();
 
 				ZENRENOLog.Log("PELNETOScheduler::Start: Starting Scheduler thread", TraceLevel.Verbose);
@@ -241,8 +244,8 @@ namespace JALTETRA.WAR.Service.Manager
 
 			try
 			{		
-                // Set inside the thread, not in Start. A Stop call made before this line runs sees
-                // false and does not wait for the thread.
+                // Also set by Start before the thread runs, so a Stop call made before this line
+                // still waits for the thread.
                 mblnTheEventLogReaderThreadIsActive=true;
             
 				while ( !mblnStopWasRequested )
@@ -302,6 +305,14 @@ namespace JALTETRA.WAR.Service.Manager
     
 						//Entry to Event Log
 						PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "The next Schedule: " + loMSchedule.SchID + " will run in " + loTimeSpan.ToString("d'd 'h'h 'm'm 's's'"), EventLogEntryType.Information , (int)LogEvents.ScheduledEventStart);
+
+						// WaitAny takes at most Int32.MaxValue ms (about 24.8 days). A job further
+						// off is waited for that long, then the pass starts again without queueing.
+						if (loTimeSpan.TotalMilliseconds > Int32.MaxValue)
+						{
+							WaitHandle.WaitAny(mwhTheNewSchedulesAvailableOrNotifySchedulestoExecute, TimeSpan.FromMilliseconds(Int32.MaxValue), false);
+							continue;
+						}
 
 						//wait till the arrival date or till new WAR is available or an event is requested to be stopped		
 						int returnValue = WaitHandle.WaitAny(mwhTheNewSchedulesAvailableOrNotifySchedulestoExecute, loTimeSpan, false);

@@ -206,6 +206,14 @@ namespace JALTETRA.WAR.Service.ProcessScripts
                 {
                     ZENRENOLog.Log("PELNETOProcessScripts::ProcessThread: Error occured: Exception : " + ex.Message, System.Diagnostics.TraceLevel.Verbose);
                     PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Error Occured in method PELNETOProcessScripts::ProcessThread(). Error :  " + ex.Message, EventLogEntryType.Error, 5005);
+                    // A schedule whose run broke off is recorded as failed, not left UnProcessed.
+                    if (mudoSchedule.Status == BLEnumStatus.UnProcessed)
+                    {
+                        mudoSchedule.Status = BLEnumStatus.Failed;
+                        ludousuiteplanlist.Add(mudoSchedule);
+                        mudoData.UpdateXMLFile(mstrFilepath, ludousuiteplanlist);
+                        ludousuiteplanlist.Clear();
+                    }
                 }
             }
             ZENRENOLog.Log("PELNETOProcessScripts::ProcessThread: Exiting the method", System.Diagnostics.TraceLevel.Verbose);

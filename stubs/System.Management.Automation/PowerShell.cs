@@ -9,16 +9,16 @@ namespace System.Management.Automation
 {
     public class PSObject
     {
-        string text;
-
-        internal PSObject(string text)
+        internal PSObject(object baseObject)
         {
-            this.text = text;
+            BaseObject = baseObject;
         }
+
+        public object BaseObject { get; }
 
         public override string ToString()
         {
-            return text;
+            return BaseObject.ToString();
         }
     }
 

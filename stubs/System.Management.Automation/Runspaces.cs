@@ -54,18 +54,18 @@ namespace System.Management.Automation.Runspaces
 
     public class PipelineReader<T>
     {
-        internal Collection<ErrorRecord> Records = new Collection<ErrorRecord>();
+        internal Collection<T> Records = new Collection<T>();
 
         public int Count { get { return Records.Count; } }
 
         /// <summary>
-        /// Returns the error records read so far, as a Collection&lt;ErrorRecord&gt;, and empties the reader.
+        /// Returns every object the reader holds and empties it.
         /// </summary>
-        public T Read()
+        public Collection<T> ReadToEnd()
         {
-            Collection<ErrorRecord> all = Records;
-            Records = new Collection<ErrorRecord>();
-            return (T)(object)all;
+            Collection<T> all = Records;
+            Records = new Collection<T>();
+            return all;
         }
     }
 
@@ -86,7 +86,7 @@ namespace System.Management.Automation.Runspaces
         public Collection<PSObject> Invoke()
         {
             Collection<PSObject> output = new Collection<PSObject>();
-            Commands.Host.Run(text => output.Add(new PSObject(text)), message => Error.Records.Add(new ErrorRecord(new Exception(message))));
+            Commands.Host.Run(text => output.Add(new PSObject(text)), message => Error.Records.Add(new PSObject(new ErrorRecord(new Exception(message)))));
             return output;
         }
     }
