@@ -1,5 +1,5 @@
 // Stand-in for Infragistics.Win.FormattedLinkLabel: not the vendor's code; written from this
-// project's callers (the row edit template wizard of part 009). The label shows its formatted
+// project's callers (the row edit template wizard). The label shows its formatted
 // Value as plain text: each paragraph or line break starts a line, other markup is dropped.
 using System.Net;
 using System.Text.RegularExpressions;

@@ -1,6 +1,6 @@
 // Stand-in for Infragistics.Win.UltraWinEditors: not the vendor's code; written from this project's
 // callers. A text box, a date editor and a set of option buttons that show and return their values,
-// and a check box (for the row edit template wizard of part 009).
+// and a check box (for the row edit template wizard).
 using System;
 using System.ComponentModel;
 using System.Drawing;

@@ -1,5 +1,5 @@
 // Stand-in for Infragistics.Win.UltraWinGrid: not the vendor's code; written from this project's
-// callers (the forms of part 001 and the row edit template wizard of part 009). A grid bound to an
+// callers (the forms of the configuration program and the row edit template wizard). A grid bound to an
 // UltraDataSource shows the data source's top-level rows with the designer's columns; its Rows, Cells
 // and child bands read the data source as it is now, from any thread, while the window is brought up
 // to date on its own thread. A combo lists the rows' values. Layout and appearance members are plain

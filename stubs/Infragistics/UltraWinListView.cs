@@ -1,5 +1,5 @@
 // Stand-in for Infragistics.Win.UltraWinListView: not the vendor's code; written from this
-// project's callers (the forms of part 001 and the row edit template wizard of part 009). A details
+// project's callers (the forms of the configuration program and the row edit template wizard). A details
 // list with check boxes: items and their sub-items, the check states and the selection live here
 // and may change from any thread; the window follows on its own thread. Selecting items, by the
 // program or by the user, raises ItemSelectionChanged.

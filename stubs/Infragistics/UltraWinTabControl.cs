@@ -1,5 +1,5 @@
 // Stand-in for Infragistics.Win.UltraWinTabControl: not the vendor's code; written from this
-// project's callers (the row edit template wizard of part 009). Tabs are found by key; the selected
+// project's callers (the row edit template wizard). Tabs are found by key; the selected
 // tab's page fills the control and the other pages are hidden. In the wizard style no tab headers
 // show, so the program moves between the pages. The first tab is selected once the tabs are in
 // (at EndInit when the designer initialises the control), which raises SelectedTabChanged.

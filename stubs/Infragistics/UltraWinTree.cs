@@ -1,5 +1,5 @@
 // Stand-in for Infragistics.Win.UltraWinTree: not the vendor's code; written from this project's
-// callers (the row edit template wizard of part 009). A tree of keyed nodes shown in a TreeView:
+// callers (the row edit template wizard). A tree of keyed nodes shown in a TreeView:
 // the nodes, their check states and the selection live here; check boxes show for nodes whose style
 // is CheckBox, and only such nodes take a check; nodes that may not be selected refuse selection.
 using System;

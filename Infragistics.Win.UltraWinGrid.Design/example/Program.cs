@@ -1,4 +1,4 @@
-// Example for the row edit template wizard (part 009): it plays the designer host's part only. A
+// Example for the row edit template wizard: it plays the designer host's part only. A
 // design surface holds a grid with a two-level band layout; the wizard is shown for a new row edit
 // template, and after Finish the band linked to the template is printed.
 using System;
