@@ -50,7 +50,7 @@ namespace JALTETRA.WAR.Configure.UI
             }
             catch (Exception ex)
             {
-                PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Error Occured in method frmConfigure::ClearPSCList(). Error :  " + ex.Message, EventLogEntryType.Error, 5005);
+                PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method frmConfigure::ClearPSCList(). Error :  " + ex.Message, EventLogEntryType.Error, PELNETOHelper.UIFERRORID);
             }
         }
 
@@ -79,7 +79,7 @@ namespace JALTETRA.WAR.Configure.UI
             }
             catch (Exception ex)
             {
-                PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Error Occured in method frmConfigure::AddPowerShellScriptToList(). Error :  " + ex.Message, EventLogEntryType.Error, 5005);
+                PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method frmConfigure::AddPowerShellScriptToList(). Error :  " + ex.Message, EventLogEntryType.Error, PELNETOHelper.UIFERRORID);
             }
         }
         
@@ -103,7 +103,7 @@ namespace JALTETRA.WAR.Configure.UI
             }
             catch (Exception ex)
             {
-                PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Error Occured in method frmConfigure::GetSelectedPowerShellScripts(). Error :  " + ex.Message, EventLogEntryType.Error, 5005);
+                PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method frmConfigure::GetSelectedPowerShellScripts(). Error :  " + ex.Message, EventLogEntryType.Error, PELNETOHelper.UIFERRORID);
             }
             return arrSelectedPSCs;
         }
@@ -125,7 +125,7 @@ namespace JALTETRA.WAR.Configure.UI
             }
             catch (Exception ex)
             {
-                PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Error Occured in method frmConfigure::lvwPSC_ItemActivated(). Error :  " + ex.Message, EventLogEntryType.Error, 5005);
+                PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method frmConfigure::lvwPSC_ItemActivated(). Error :  " + ex.Message, EventLogEntryType.Error, PELNETOHelper.UIFERRORID);
             }
         }
 
@@ -159,7 +159,7 @@ namespace JALTETRA.WAR.Configure.UI
             }
             catch (Exception ex)
             {
-                PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Error Occured in method frmConfigure::lvwPSC_ItemCheckStateChanged(). Error :  " + ex.Message, EventLogEntryType.Error, 5005);
+                PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method frmConfigure::lvwPSC_ItemCheckStateChanged(). Error :  " + ex.Message, EventLogEntryType.Error, PELNETOHelper.UIFERRORID);
             }
         }
 
@@ -180,7 +180,7 @@ namespace JALTETRA.WAR.Configure.UI
             }
             catch (Exception ex)
             {
-                PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Error Occured in method frmConfigure::GetSelectedPowerShellScripts(). Error :  " + ex.Message, EventLogEntryType.Error, 5005);
+                PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method frmConfigure::GetSelectedPowerShellScripts(). Error :  " + ex.Message, EventLogEntryType.Error, PELNETOHelper.UIFERRORID);
             }
         }
 
@@ -209,7 +209,7 @@ namespace JALTETRA.WAR.Configure.UI
             }
             catch (Exception ex)
             {
-                PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Error Occured in method frmConfigure::ClearSCHGrid(). Error :  " + ex.Message, EventLogEntryType.Error, 5005);
+                PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method frmConfigure::ClearSCHGrid(). Error :  " + ex.Message, EventLogEntryType.Error, PELNETOHelper.UIFERRORID);
             }
         }
 
@@ -319,7 +319,7 @@ namespace JALTETRA.WAR.Configure.UI
             }
             catch (Exception ex)
             {
-                PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Error Occured in method frmConfigure::AddSchedulesToGrid(). Error :  " + ex.Message, EventLogEntryType.Error, 5005);
+                PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method frmConfigure::AddSchedulesToGrid(). Error :  " + ex.Message, EventLogEntryType.Error, PELNETOHelper.UIFERRORID);
             }
         }
 
@@ -342,7 +342,7 @@ namespace JALTETRA.WAR.Configure.UI
             }
             catch (Exception ex)
             {
-                PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Error Occured in method frmConfigure::GetSelectedScripts(). Error :  " + ex.Message, EventLogEntryType.Error, 5005);
+                PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method frmConfigure::GetSelectedScripts(). Error :  " + ex.Message, EventLogEntryType.Error, PELNETOHelper.UIFERRORID);
             }
             return arrSelectedScripts;
         }
@@ -367,7 +367,7 @@ namespace JALTETRA.WAR.Configure.UI
             }
             catch (Exception ex)
             {
-                PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Error Occured in method frmConfigure::GetSelectedSchedules(). Error :  " + ex.Message, EventLogEntryType.Error, 5005);
+                PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method frmConfigure::GetSelectedSchedules(). Error :  " + ex.Message, EventLogEntryType.Error, PELNETOHelper.UIFERRORID);
             }
             return arrSelectedSchedules;
         }
@@ -388,7 +388,7 @@ namespace JALTETRA.WAR.Configure.UI
             }
             catch (Exception ex)
             {
-                PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Error Occured in method frmConfigure::grdSchedules_Click(). Error :  " + ex.Message, EventLogEntryType.Error, 5005);
+                PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method frmConfigure::grdSchedules_Click(). Error :  " + ex.Message, EventLogEntryType.Error, PELNETOHelper.UIFERRORID);
             }
         }
         public string SelectedPwrshellscriptsAbout
@@ -534,7 +534,7 @@ namespace JALTETRA.WAR.Configure.UI
             }
             catch (Exception ex)
             {
-                PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Error Occured in method frmConfigure::ultraToolbarsManager1_ToolClick(). Error :  " + ex.Message, EventLogEntryType.Error, 5005);
+                PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method frmConfigure::ultraToolbarsManager1_ToolClick(). Error :  " + ex.Message, EventLogEntryType.Error, PELNETOHelper.UIFERRORID);
             }
         }
 
@@ -557,7 +557,7 @@ namespace JALTETRA.WAR.Configure.UI
             }
             catch (Exception ex)
             {
-                PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Error Occured in method frmConfigure::ClickApply(). Error :  " + ex.Message, EventLogEntryType.Error, 5005);
+                PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method frmConfigure::ClickApply(). Error :  " + ex.Message, EventLogEntryType.Error, PELNETOHelper.UIFERRORID);
             }
         }
 
@@ -578,7 +578,7 @@ namespace JALTETRA.WAR.Configure.UI
             }
             catch (Exception ex)
             {
-                PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Error Occured in method frmConfigure::CreateWatcher(). Error :  " + ex.Message, EventLogEntryType.Error, 5005);
+                PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method frmConfigure::CreateWatcher(). Error :  " + ex.Message, EventLogEntryType.Error, PELNETOHelper.UIFERRORID);
             }
         }
 
@@ -623,7 +623,7 @@ namespace JALTETRA.WAR.Configure.UI
             }
             catch (Exception ex)
             {
-                PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Error Occured in method frmConfigure::FileChanged(). Error :  " + ex.Message, EventLogEntryType.Error, 5005);
+                PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method frmConfigure::FileChanged(). Error :  " + ex.Message, EventLogEntryType.Error, PELNETOHelper.UIFERRORID);
             }
         }
 
@@ -637,7 +637,7 @@ namespace JALTETRA.WAR.Configure.UI
             }
             catch (Exception ex)
             {
-                PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Error Occured in method frmConfigure::FileCreated(). Error :  " + ex.Message, EventLogEntryType.Error, 5005);
+                PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method frmConfigure::FileCreated(). Error :  " + ex.Message, EventLogEntryType.Error, PELNETOHelper.UIFERRORID);
             }
         }
         #endregion
@@ -657,7 +657,7 @@ namespace JALTETRA.WAR.Configure.UI
             }
             catch (Exception ex)
             {
-                PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Error Occured in method frmConfigure::frmConfigure_Shown(). Error :  " + ex.Message, EventLogEntryType.Error, 5005);
+                PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method frmConfigure::frmConfigure_Shown(). Error :  " + ex.Message, EventLogEntryType.Error, PELNETOHelper.UIFERRORID);
             }
         }
 
@@ -670,7 +670,7 @@ namespace JALTETRA.WAR.Configure.UI
             }
             catch (Exception ex)
             {
-                PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Error Occured in method frmConfigure::backgroundWorker1_DoWork(). Error :  " + ex.Message, EventLogEntryType.Error, 5005);
+                PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method frmConfigure::backgroundWorker1_DoWork(). Error :  " + ex.Message, EventLogEntryType.Error, PELNETOHelper.UIFERRORID);
             }
         }
 

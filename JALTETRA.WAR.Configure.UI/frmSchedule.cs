@@ -78,10 +78,10 @@ namespace JALTETRA.WAR.Configure.UI
             }
             catch(Exception ex)
             {
-                PELNETOEventLogStatusWriter.WriteEntry("LT WAR",
+                PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE,
                                                        "Error Occured in method frmSchedule::frmSchedule_Load(). Error :  " + ex.Message,
                                                        System.Diagnostics.EventLogEntryType.Error,
-                                                       5005);
+                                                       PELNETOHelper.UIFERRORID);
             }
         }
 
@@ -159,10 +159,10 @@ namespace JALTETRA.WAR.Configure.UI
             }
             catch (Exception ex)
             {
-                PELNETOEventLogStatusWriter.WriteEntry("LT WAR",
+                PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE,
                                                        "Error Occured in method frmSchedule::frmSchedule_Load(). Error :  " + ex.Message,
                                                        System.Diagnostics.EventLogEntryType.Error,
-                                                       5005);
+                                                       PELNETOHelper.UIFERRORID);
             }
         }
         #region ISView Members
@@ -246,10 +246,10 @@ namespace JALTETRA.WAR.Configure.UI
             }
             catch (Exception ex)
             {
-                PELNETOEventLogStatusWriter.WriteEntry("LT WAR",
+                PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE,
                                                        "Error Occured in method frmSchedule::Save(). Error :  " + ex.Message,
                                                        System.Diagnostics.EventLogEntryType.Error,
-                                                       5005);
+                                                       PELNETOHelper.UIFERRORID);
                 // The unsaved schedule leaves the list, so a second Save does not add it twice.
                 mudoSchedules.Remove(mudoSchedule);
                 MessageBox.Show("Error occured while saving the schedule. " + ex.Message, "LT Auditor+ Windows Assessment", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -275,10 +275,10 @@ namespace JALTETRA.WAR.Configure.UI
             }
             catch (Exception ex)
             {
-                PELNETOEventLogStatusWriter.WriteEntry("LT WAR",
+                PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE,
                                                        "Error Occured in method frmSchedule::ultCmbFrequency_ValueChanged(). Error :  " + ex.Message,
                                                        System.Diagnostics.EventLogEntryType.Error,
-                                                       5005);
+                                                       PELNETOHelper.UIFERRORID);
             }
         }
         /// <summary>
@@ -302,10 +302,10 @@ namespace JALTETRA.WAR.Configure.UI
             }
             catch(Exception ex)
             {
-                PELNETOEventLogStatusWriter.WriteEntry("LT WAR",
+                PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE,
                                                        "Error Occured in method frmSchedule::UpdatedParameter(). Error :  " + ex.Message,
                                                        System.Diagnostics.EventLogEntryType.Error,
-                                                       5005);
+                                                       PELNETOHelper.UIFERRORID);
             }
             return "";
         }
@@ -331,10 +331,10 @@ namespace JALTETRA.WAR.Configure.UI
             }
             catch(Exception ex)
             {
-                PELNETOEventLogStatusWriter.WriteEntry("LT WAR",
+                PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE,
                                                        "Error Occured in method frmSchedule::UpdatedParameter(). Error :  " + ex.Message,
                                                        System.Diagnostics.EventLogEntryType.Error,
-                                                       5005);
+                                                       PELNETOHelper.UIFERRORID);
             }
         }
         /// <summary>

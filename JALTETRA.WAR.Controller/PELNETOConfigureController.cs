@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using JALTETRA.WAR.Helper;
 using JALTETRA.WAR.Model;
 
 namespace JALTETRA.WAR.Controller
@@ -25,7 +26,7 @@ namespace JALTETRA.WAR.Controller
             }
             catch (Exception ex)
             {
-                JALTETRA.WAR.Helper.PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Error Occured in method PELNETOConfigureController::PELNETOConfigureController(). Error :  " + ex.Message, System.Diagnostics.EventLogEntryType.Error, 5005); 
+                JALTETRA.WAR.Helper.PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method PELNETOConfigureController::PELNETOConfigureController(). Error :  " + ex.Message, System.Diagnostics.EventLogEntryType.Error, PELNETOHelper.UIFERRORID); 
             }
         }
 
@@ -62,7 +63,7 @@ namespace JALTETRA.WAR.Controller
             }
             catch (Exception ex)
             {
-                JALTETRA.WAR.Helper.PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Error Occured in method PELNETOConfigureController::LoadSCHView(). Error :  " + ex.Message, System.Diagnostics.EventLogEntryType.Error, 5005); 
+                JALTETRA.WAR.Helper.PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method PELNETOConfigureController::LoadSCHView(). Error :  " + ex.Message, System.Diagnostics.EventLogEntryType.Error, PELNETOHelper.UIFERRORID); 
             }
 
         }
@@ -76,7 +77,7 @@ namespace JALTETRA.WAR.Controller
             catch (Exception ex)
             {
                 _Schedules = null;
-                JALTETRA.WAR.Helper.PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Error Occured in method PELNETOConfigureController::GetSchedules(). Error :  " + ex.Message, System.Diagnostics.EventLogEntryType.Error, 5005); 
+                JALTETRA.WAR.Helper.PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method PELNETOConfigureController::GetSchedules(). Error :  " + ex.Message, System.Diagnostics.EventLogEntryType.Error, PELNETOHelper.UIFERRORID); 
             }
         }
 
@@ -127,7 +128,7 @@ namespace JALTETRA.WAR.Controller
             }
             catch (Exception ex)
             {
-                JALTETRA.WAR.Helper.PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Error Occured in method PELNETOConfigureController::updateViewDetailValues(). Error :  " + ex.Message, System.Diagnostics.EventLogEntryType.Error, 5005); 
+                JALTETRA.WAR.Helper.PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method PELNETOConfigureController::updateViewDetailValues(). Error :  " + ex.Message, System.Diagnostics.EventLogEntryType.Error, PELNETOHelper.UIFERRORID); 
             }
         }
         
@@ -151,7 +152,7 @@ namespace JALTETRA.WAR.Controller
             }
             catch (Exception ex)
             {
-                JALTETRA.WAR.Helper.PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Error Occured in method PELNETOConfigureController::ScheduleClicked(). Error :  " + ex.Message, System.Diagnostics.EventLogEntryType.Error, 5005); 
+                JALTETRA.WAR.Helper.PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method PELNETOConfigureController::ScheduleClicked(). Error :  " + ex.Message, System.Diagnostics.EventLogEntryType.Error, PELNETOHelper.UIFERRORID); 
             }
         }
         public bool ApplyClicked(string pstrFilePath)
@@ -163,7 +164,7 @@ namespace JALTETRA.WAR.Controller
             }
             catch (Exception ex)
             {
-                JALTETRA.WAR.Helper.PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Error Occured in method PELNETOConfigureController::ApplyClicked(). Error :  " + ex.Message, System.Diagnostics.EventLogEntryType.Error, 5005); 
+                JALTETRA.WAR.Helper.PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method PELNETOConfigureController::ApplyClicked(). Error :  " + ex.Message, System.Diagnostics.EventLogEntryType.Error, PELNETOHelper.UIFERRORID); 
                 return false;
             }
         }
@@ -196,7 +197,7 @@ namespace JALTETRA.WAR.Controller
             }
             catch (Exception ex)
             {
-                JALTETRA.WAR.Helper.PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Error Occured in method PELNETOConfigureController::DeleteSchedules(). Error :  " + ex.Message, System.Diagnostics.EventLogEntryType.Error, 5005); 
+                JALTETRA.WAR.Helper.PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method PELNETOConfigureController::DeleteSchedules(). Error :  " + ex.Message, System.Diagnostics.EventLogEntryType.Error, PELNETOHelper.UIFERRORID); 
             }
         }
 
@@ -246,7 +247,7 @@ namespace JALTETRA.WAR.Controller
             }
             catch (Exception ex)
             {
-                JALTETRA.WAR.Helper.PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Error Occured in method PELNETOConfigureController::RunNow(). Error :  " + ex.Message, System.Diagnostics.EventLogEntryType.Error, 5005); 
+                JALTETRA.WAR.Helper.PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method PELNETOConfigureController::RunNow(). Error :  " + ex.Message, System.Diagnostics.EventLogEntryType.Error, PELNETOHelper.UIFERRORID); 
             }
         }
 
@@ -273,7 +274,7 @@ namespace JALTETRA.WAR.Controller
             }
             catch (Exception ex)
             {
-                JALTETRA.WAR.Helper.PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Error Occured in method PELNETOConfigureController::GetMaxScheduleID(). Error :  " + ex.Message, System.Diagnostics.EventLogEntryType.Error, 5005); 
+                JALTETRA.WAR.Helper.PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method PELNETOConfigureController::GetMaxScheduleID(). Error :  " + ex.Message, System.Diagnostics.EventLogEntryType.Error, PELNETOHelper.UIFERRORID); 
             }
             return intmaxid;
         }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections;
 using System.Text;
+using JALTETRA.WAR.Helper;
 using JALTETRA.WAR.Model;
 using System.IO;
 
@@ -47,7 +48,7 @@ namespace JALTETRA.WAR.Controller
               }
               catch (Exception ex)
               {
-                  JALTETRA.WAR.Helper.PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Error Occured in method PELNETOPowerShellScriptController::LoadPSCView(). Error :  " + ex.Message, System.Diagnostics.EventLogEntryType.Error, 5005); 
+                  JALTETRA.WAR.Helper.PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method PELNETOPowerShellScriptController::LoadPSCView(). Error :  " + ex.Message, System.Diagnostics.EventLogEntryType.Error, PELNETOHelper.UIFERRORID); 
               }
          }
          /// <summary>
@@ -63,7 +64,7 @@ namespace JALTETRA.WAR.Controller
               }
               catch (Exception ex)
               {
-                  JALTETRA.WAR.Helper.PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Error Occured in method PELNETOPowerShellScriptController::GetPowerShellFiles(). Error :  " + ex.Message, System.Diagnostics.EventLogEntryType.Error, 5005); 
+                  JALTETRA.WAR.Helper.PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method PELNETOPowerShellScriptController::GetPowerShellFiles(). Error :  " + ex.Message, System.Diagnostics.EventLogEntryType.Error, PELNETOHelper.UIFERRORID); 
               }
          }
 
@@ -79,7 +80,7 @@ namespace JALTETRA.WAR.Controller
              }
              catch (Exception ex)
              {
-                 JALTETRA.WAR.Helper.PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Error Occured in method PELNETOPowerShellScriptController::ReadPowerShellScript(). Error :  " + ex.Message, System.Diagnostics.EventLogEntryType.Error, 5005); 
+                 JALTETRA.WAR.Helper.PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method PELNETOPowerShellScriptController::ReadPowerShellScript(). Error :  " + ex.Message, System.Diagnostics.EventLogEntryType.Error, PELNETOHelper.UIFERRORID); 
                  // On failure an empty string is returned, so an empty script and a failed read
                  // look the same to the caller.
                  return "";
@@ -132,7 +133,7 @@ namespace JALTETRA.WAR.Controller
             }
             catch (Exception ex)
             {
-                JALTETRA.WAR.Helper.PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Error Occured in method PELNETOPowerShellScriptController::GetEncoding(). Error :  " + ex.Message, System.Diagnostics.EventLogEntryType.Error, 5005); 
+                JALTETRA.WAR.Helper.PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method PELNETOPowerShellScriptController::GetEncoding(). Error :  " + ex.Message, System.Diagnostics.EventLogEntryType.Error, PELNETOHelper.UIFERRORID); 
             }
             return System.Text.Encoding.Default;
             
@@ -149,7 +150,7 @@ namespace JALTETRA.WAR.Controller
             }
             catch (Exception ex)
             {
-                JALTETRA.WAR.Helper.PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Error Occured in method PELNETOPowerShellScriptController::updateViewDetailValues(). Error :  " + ex.Message, System.Diagnostics.EventLogEntryType.Error, 5005); 
+                JALTETRA.WAR.Helper.PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method PELNETOPowerShellScriptController::updateViewDetailValues(). Error :  " + ex.Message, System.Diagnostics.EventLogEntryType.Error, PELNETOHelper.UIFERRORID); 
             }
         }
 
@@ -174,7 +175,7 @@ namespace JALTETRA.WAR.Controller
             }
             catch (Exception ex)
             {
-                JALTETRA.WAR.Helper.PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Error Occured in method PELNETOPowerShellScriptController::ItemActivated(). Error :  " + ex.Message, System.Diagnostics.EventLogEntryType.Error, 5005); 
+                JALTETRA.WAR.Helper.PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method PELNETOPowerShellScriptController::ItemActivated(). Error :  " + ex.Message, System.Diagnostics.EventLogEntryType.Error, PELNETOHelper.UIFERRORID); 
             }
         }
 
@@ -210,7 +211,7 @@ namespace JALTETRA.WAR.Controller
             }
             catch (Exception ex)
             {
-                JALTETRA.WAR.Helper.PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Error Occured in method PELNETOPowerShellScriptController::Compare(). Error :  " + ex.Message, System.Diagnostics.EventLogEntryType.Error, 5005); 
+                JALTETRA.WAR.Helper.PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method PELNETOPowerShellScriptController::Compare(). Error :  " + ex.Message, System.Diagnostics.EventLogEntryType.Error, PELNETOHelper.UIFERRORID); 
             }
             return DateTime.Compare(acompdate, bcompdate);
         }

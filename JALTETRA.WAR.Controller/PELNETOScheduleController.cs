@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using JALTETRA.WAR.Helper;
 using JALTETRA.WAR.Model;
 namespace JALTETRA.WAR.Controller
 {
@@ -21,7 +22,7 @@ namespace JALTETRA.WAR.Controller
             }
             catch (Exception ex)
             {
-                JALTETRA.WAR.Helper.PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Error Occured in method PELNETOScheduleController:: PELNETOScheduleController(). Error :  " + ex.Message, System.Diagnostics.EventLogEntryType.Error, 5005); 
+                JALTETRA.WAR.Helper.PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method PELNETOScheduleController:: PELNETOScheduleController(). Error :  " + ex.Message, System.Diagnostics.EventLogEntryType.Error, PELNETOHelper.UIFERRORID); 
             }
 
         }
@@ -38,7 +39,7 @@ namespace JALTETRA.WAR.Controller
             }
             catch (Exception ex)
             {
-                JALTETRA.WAR.Helper.PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Error Occured in method PELNETOScheduleController:: Save(). Error :  " + ex.Message, System.Diagnostics.EventLogEntryType.Error, 5005); 
+                JALTETRA.WAR.Helper.PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method PELNETOScheduleController:: Save(). Error :  " + ex.Message, System.Diagnostics.EventLogEntryType.Error, PELNETOHelper.UIFERRORID); 
                 // The caller must know that the schedules were not saved.
                 throw;
             }
@@ -65,7 +66,7 @@ namespace JALTETRA.WAR.Controller
                 }
                 catch (Exception ex)
                 {
-                    JALTETRA.WAR.Helper.PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Error Occured in method PELNETOScheduleController:: GetLatestIP(). Error :  " + ex.Message, System.Diagnostics.EventLogEntryType.Error, 5005); 
+                    JALTETRA.WAR.Helper.PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method PELNETOScheduleController:: GetLatestIP(). Error :  " + ex.Message, System.Diagnostics.EventLogEntryType.Error, PELNETOHelper.UIFERRORID); 
                 }
                 return pstrserverip;
             }
@@ -90,7 +91,7 @@ namespace JALTETRA.WAR.Controller
                 }
                 catch (Exception ex)
                 {
-                    JALTETRA.WAR.Helper.PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Error Occured in method PELNETOScheduleController:: GetLatestPort(). Error :  " + ex.Message, System.Diagnostics.EventLogEntryType.Error, 5005); 
+                    JALTETRA.WAR.Helper.PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method PELNETOScheduleController:: GetLatestPort(). Error :  " + ex.Message, System.Diagnostics.EventLogEntryType.Error, PELNETOHelper.UIFERRORID); 
                 }
                 return pstrserverport;
             }
@@ -115,7 +116,7 @@ namespace JALTETRA.WAR.Controller
             }
             catch (Exception ex)
             {
-                JALTETRA.WAR.Helper.PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Error Occured in method PELNETOScheduleController:: GetSelectedParameters(). Error :  " + ex.Message, System.Diagnostics.EventLogEntryType.Error, 5005); 
+                JALTETRA.WAR.Helper.PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method PELNETOScheduleController:: GetSelectedParameters(). Error :  " + ex.Message, System.Diagnostics.EventLogEntryType.Error, PELNETOHelper.UIFERRORID); 
             }
 
             return pstralldetails;
@@ -140,7 +141,7 @@ namespace JALTETRA.WAR.Controller
             }
             catch (Exception ex)
             {
-                JALTETRA.WAR.Helper.PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Error Occured in method PELNETOScheduleController:: GetMaxID(). Error :  " + ex.Message, System.Diagnostics.EventLogEntryType.Error, 5005); 
+                JALTETRA.WAR.Helper.PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method PELNETOScheduleController:: GetMaxID(). Error :  " + ex.Message, System.Diagnostics.EventLogEntryType.Error, PELNETOHelper.UIFERRORID); 
             }
             return intmaxid + 1;
         }
@@ -168,7 +169,7 @@ namespace JALTETRA.WAR.Controller
             {
                 // The log text names ScheduleClicked, so event log entries from this method look
                 // like they came from that one.
-                JALTETRA.WAR.Helper.PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Error Occured in method PELNETOConfigureController::ScheduleClicked(). Error :  " + ex.Message, System.Diagnostics.EventLogEntryType.Error, 5005); 
+                JALTETRA.WAR.Helper.PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method PELNETOConfigureController::ScheduleClicked(). Error :  " + ex.Message, System.Diagnostics.EventLogEntryType.Error, PELNETOHelper.UIFERRORID); 
             }
         }
 

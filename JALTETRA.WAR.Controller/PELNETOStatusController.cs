@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using JALTETRA.WAR.Helper;
 using JALTETRA.WAR.Model;
 
 namespace JALTETRA.WAR.Controller
@@ -24,7 +25,7 @@ namespace JALTETRA.WAR.Controller
             }
             catch (Exception ex)
             {
-                JALTETRA.WAR.Helper.PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Error Occured in method PELNETOStatusController::PELNETOStatusController(). Error :  " + ex.Message, System.Diagnostics.EventLogEntryType.Error, 5005); 
+                JALTETRA.WAR.Helper.PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method PELNETOStatusController::PELNETOStatusController(). Error :  " + ex.Message, System.Diagnostics.EventLogEntryType.Error, PELNETOHelper.UIFERRORID); 
             }
 
         }
@@ -45,7 +46,7 @@ namespace JALTETRA.WAR.Controller
             }
             catch (Exception ex)
             {
-                JALTETRA.WAR.Helper.PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Error Occured in method PELNETOStatusController::Getstatus(). Error :  " + ex.Message, System.Diagnostics.EventLogEntryType.Error, 5005); 
+                JALTETRA.WAR.Helper.PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method PELNETOStatusController::Getstatus(). Error :  " + ex.Message, System.Diagnostics.EventLogEntryType.Error, PELNETOHelper.UIFERRORID); 
             }
         }
 
@@ -64,7 +65,7 @@ namespace JALTETRA.WAR.Controller
             }
             catch (Exception ex)
             {
-                JALTETRA.WAR.Helper.PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Error Occured in method PELNETOStatusController::LoadStatusView(). Error :  " + ex.Message, System.Diagnostics.EventLogEntryType.Error, 5005); 
+                JALTETRA.WAR.Helper.PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method PELNETOStatusController::LoadStatusView(). Error :  " + ex.Message, System.Diagnostics.EventLogEntryType.Error, PELNETOHelper.UIFERRORID); 
             }
         }
     }

@@ -236,7 +236,7 @@ namespace JALTETRA.WAR.Helper
                 // breaks next to the tags.
                 if (pstrFileDetails.Contains(ABOUTSTARTTAG))
                 {
-                    numStart = pstrFileDetails.IndexOf(ABOUTSTARTTAG) + @".DESCRIPTION_START".Length;
+                    numStart = pstrFileDetails.IndexOf(ABOUTSTARTTAG) + ABOUTSTARTTAG.Length;
                     numEnd = pstrFileDetails.IndexOf(ABOUTENDTAG);
                     // Without an end tag, or with it before the start tag, the length is negative;
                     // Substring throws and the empty string is returned.

@@ -40,8 +40,8 @@ namespace JALTETRA.WAR.Service.Base
             }
             catch (Exception e)
             {
-                PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Error Occured in method BLBase::BLBase(). Error :  " + e.Message,
-                    EventLogEntryType.Error, 5005);
+                PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method BLBase::BLBase(). Error :  " + e.Message,
+                    EventLogEntryType.Error, PELNETOHelper.UIFERRORID);
             }
         }
         public PELNETOThreadSafeLinkList AvailableEventsList
@@ -69,8 +69,8 @@ namespace JALTETRA.WAR.Service.Base
             }
             catch (Exception e)
             {
-                PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Error Occured in method BLBase::StopAudit(). Error :  " + e.Message,
-                    EventLogEntryType.Error, 5005);
+                PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method BLBase::StopAudit(). Error :  " + e.Message,
+                    EventLogEntryType.Error, PELNETOHelper.UIFERRORID);
             }
         }
 
@@ -86,8 +86,8 @@ namespace JALTETRA.WAR.Service.Base
             }
             catch (Exception e)
             {
-                PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Error Occured in method BLBase::Register(). Error :  " + e.Message,
-                    EventLogEntryType.Error, 5005);
+                PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method BLBase::Register(). Error :  " + e.Message,
+                    EventLogEntryType.Error, PELNETOHelper.UIFERRORID);
             }
         }
         

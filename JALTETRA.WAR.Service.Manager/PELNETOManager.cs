@@ -88,7 +88,7 @@ namespace JALTETRA.WAR.Service.Manager
             }
             catch (Exception lpexException)
             {
-                PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Error Occured in method PELNETOManager::StopSendingEventsToConsumers(). Error :  " + lpexException.Message, System.Diagnostics.EventLogEntryType.Error, (int)LogEvents.TechnicalError);
+                PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method PELNETOManager::StopSendingEventsToConsumers(). Error :  " + lpexException.Message, System.Diagnostics.EventLogEntryType.Error, (int)LogEvents.TechnicalError);
             }
         }
 
@@ -111,7 +111,7 @@ namespace JALTETRA.WAR.Service.Manager
             }
             catch (Exception lpexException)
             {
-                PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Error Occured in method PELNETOManager::Register(). Error :  " + lpexException.Message, System.Diagnostics.EventLogEntryType.Error, (int)LogEvents.TechnicalError);
+                PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method PELNETOManager::Register(). Error :  " + lpexException.Message, System.Diagnostics.EventLogEntryType.Error, (int)LogEvents.TechnicalError);
             }
         }
 
@@ -134,7 +134,7 @@ namespace JALTETRA.WAR.Service.Manager
             }
             catch(Exception BLexem)
             {
-                PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Error Occured in method PELNETOManager::AssignNewSchedules(). Error :  " + BLexem.Message, System.Diagnostics.EventLogEntryType.Error, (int)LogEvents.TechnicalError);
+                PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method PELNETOManager::AssignNewSchedules(). Error :  " + BLexem.Message, System.Diagnostics.EventLogEntryType.Error, (int)LogEvents.TechnicalError);
             }
         }
     }

@@ -122,7 +122,7 @@ namespace JALTETRA.WAR.Service.Manager
 			}
 			catch (Exception lpexException)
 			{
-				PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Error Occured in method PELNETOScheduler::PELNETOScheduler(). Error :  " + lpexException.Message, System.Diagnostics.EventLogEntryType.Error, (int)LogEvents.TechnicalError);
+				PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method PELNETOScheduler::PELNETOScheduler(). Error :  " + lpexException.Message, System.Diagnostics.EventLogEntryType.Error, (int)LogEvents.TechnicalError);
 			}
 		}
 		#endregion
@@ -175,7 +175,7 @@ namespace JALTETRA.WAR.Service.Manager
 			}
 			catch (Exception lpexException)
 			{
-				PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Error Occured in method PELNETOScheduler::Start(). Error :  " + lpexException.Message, System.Diagnostics.EventLogEntryType.Error, (int)LogEvents.TechnicalError);
+				PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method PELNETOScheduler::Start(). Error :  " + lpexException.Message, System.Diagnostics.EventLogEntryType.Error, (int)LogEvents.TechnicalError);
 			}
 
 			//Return flag
@@ -214,7 +214,7 @@ namespace JALTETRA.WAR.Service.Manager
 			}
 			catch (Exception lpexException)
 			{
-				PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Error Occured in method PELNETOScheduler::Stop(). Error :  " + lpexException.Message, System.Diagnostics.EventLogEntryType.Error, (int)LogEvents.TechnicalError);
+				PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method PELNETOScheduler::Stop(). Error :  " + lpexException.Message, System.Diagnostics.EventLogEntryType.Error, (int)LogEvents.TechnicalError);
 			}
 
 			ZENRENOLog.Log("PELNETOScheduler::Stop: Exiting the method", TraceLevel.Verbose);			
@@ -304,7 +304,7 @@ namespace JALTETRA.WAR.Service.Manager
 						ZENRENOLog.Log("PELNETOScheduler::SilverBulletReaderThread: The next Schedule: " + loMSchedule.SchID + " will run in " + loTimeSpan.TotalMinutes.ToString() +  " minutes", TraceLevel.Verbose);						
     
 						//Entry to Event Log
-						PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "The next Schedule: " + loMSchedule.SchID + " will run in " + loTimeSpan.ToString("d'd 'h'h 'm'm 's's'"), EventLogEntryType.Information , (int)LogEvents.ScheduledEventStart);
+						PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "The next Schedule: " + loMSchedule.SchID + " will run in " + loTimeSpan.ToString("d'd 'h'h 'm'm 's's'"), EventLogEntryType.Information , (int)LogEvents.ScheduledEventStart);
 
 						// WaitAny takes at most Int32.MaxValue ms (about 24.8 days). A job further
 						// off is waited for that long, then the pass starts again without queueing.
@@ -357,7 +357,7 @@ namespace JALTETRA.WAR.Service.Manager
 						// keeps failing repeats with no wait, which can spin the CPU.
 						ZENRENOLog.Log("PELNETOScheduler::SilverBulletReaderThread: Error occured while getting WAR settings: Exception : " + lpexException.Message, TraceLevel.Verbose);
 		
-						PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Error Occured in method PELNETOScheduler::SchedulerThread(). Error :  " + lpexException.Message, System.Diagnostics.EventLogEntryType.Error, (int)LogEvents.TechnicalError);
+						PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method PELNETOScheduler::SchedulerThread(). Error :  " + lpexException.Message, System.Diagnostics.EventLogEntryType.Error, (int)LogEvents.TechnicalError);
 					}
 					// Recorded after every pass, so the next pass can compare against it to detect
 					// the clock being set back.
@@ -372,7 +372,7 @@ namespace JALTETRA.WAR.Service.Manager
 			
 				// The finally block below still runs, so Stop will not hang on a thread that died
 				// here.
-				PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Error Occured in method PELNETOScheduler::SchedulerThread() (Outer). Error :  " + lpexException.Message, System.Diagnostics.EventLogEntryType.Error, (int)LogEvents.TechnicalError);
+				PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method PELNETOScheduler::SchedulerThread() (Outer). Error :  " + lpexException.Message, System.Diagnostics.EventLogEntryType.Error, (int)LogEvents.TechnicalError);
 			}
 			finally
 			{
@@ -428,7 +428,7 @@ namespace JALTETRA.WAR.Service.Manager
 			catch(Exception lpexException)
 			{
 				ZENRENOLog.Log("PELNETOScheduler::CalculateAllSchedulesNextRunTime(): Error occured. Exception : " + lpexException.Message, TraceLevel.Verbose);
-				PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Error Occured in method PELNETOScheduler::CalculateAllSchedulesNextRunTime(). Error :  " + lpexException.Message, System.Diagnostics.EventLogEntryType.Error, (int)LogEvents.TechnicalError);
+				PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method PELNETOScheduler::CalculateAllSchedulesNextRunTime(). Error :  " + lpexException.Message, System.Diagnostics.EventLogEntryType.Error, (int)LogEvents.TechnicalError);
 			}
 			ZENRENOLog.Log("PELNETOScheduler::CalculateAllSchedulesNextRunTime: Exiting the method", TraceLevel.Verbose);
 		}
@@ -456,7 +456,7 @@ namespace JALTETRA.WAR.Service.Manager
 			}
 			catch(Exception lpexException)
 			{
-				PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Error Occured in method PELNETOScheduler::IsSingleScheduleToBeRemoved(). Error :  " + lpexException.Message, System.Diagnostics.EventLogEntryType.Error, (int)LogEvents.TechnicalError);
+				PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method PELNETOScheduler::IsSingleScheduleToBeRemoved(). Error :  " + lpexException.Message, System.Diagnostics.EventLogEntryType.Error, (int)LogEvents.TechnicalError);
 			}
 
 			//Schedule has not yet done its business
@@ -557,7 +557,7 @@ namespace JALTETRA.WAR.Service.Manager
 			}
 			catch (Exception lpexException)
 			{
-				PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Error Occured in method PELNETOScheduler::CalculateScheduleNextRunTime(). Error :  " + lpexException.Message, System.Diagnostics.EventLogEntryType.Error, (int)LogEvents.TechnicalError);
+				PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method PELNETOScheduler::CalculateScheduleNextRunTime(). Error :  " + lpexException.Message, System.Diagnostics.EventLogEntryType.Error, (int)LogEvents.TechnicalError);
 
 				ZENRENOLog.Log("PELNETOScheduler::CalculateScheduleNextRunTime: Error while trying to change the NextScheduleTime up the Schedule: " + ludoSchedule.SchID + ". Exception: " + lpexException.ToString(), TraceLevel.Error); 
 			}
@@ -599,7 +599,7 @@ namespace JALTETRA.WAR.Service.Manager
 			}
 			catch (Exception lpexException)
 			{
-				PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Error Occured in method PELNETOScheduler::UpdateDailyScheduleDateTime(). Error :  " + lpexException.Message, System.Diagnostics.EventLogEntryType.Error, (int)LogEvents.TechnicalError);
+				PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method PELNETOScheduler::UpdateDailyScheduleDateTime(). Error :  " + lpexException.Message, System.Diagnostics.EventLogEntryType.Error, (int)LogEvents.TechnicalError);
 			}
 		}
 
@@ -641,7 +641,7 @@ namespace JALTETRA.WAR.Service.Manager
 			}
 			catch (Exception lpexException)
 			{
-				PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Error Occured in method PELNETOScheduler::UpdateWeeklyScheduleDateTime(). Error :  " + lpexException.Message, System.Diagnostics.EventLogEntryType.Error, (int)LogEvents.TechnicalError);
+				PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method PELNETOScheduler::UpdateWeeklyScheduleDateTime(). Error :  " + lpexException.Message, System.Diagnostics.EventLogEntryType.Error, (int)LogEvents.TechnicalError);
 			}
 		}
 
@@ -676,7 +676,7 @@ namespace JALTETRA.WAR.Service.Manager
 			{
 				ZENRENOLog.Log("PELNETOTimerHandler::GetTopMostSchedule: Error in the iteration. Exception: " + lpexException.ToString(), TraceLevel.Error);
 				
-				PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Error Occured in method PELNETOScheduler::GetTopMostSchedule(). Error :  " + lpexException.Message, System.Diagnostics.EventLogEntryType.Error, (int)LogEvents.TechnicalError);
+				PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method PELNETOScheduler::GetTopMostSchedule(). Error :  " + lpexException.Message, System.Diagnostics.EventLogEntryType.Error, (int)LogEvents.TechnicalError);
 			}
 			ZENRENOLog.Log("PELNETOTimerHandler::GetTopMostSchedule: Exiting the method", TraceLevel.Verbose);
 
@@ -722,7 +722,7 @@ namespace JALTETRA.WAR.Service.Manager
 			}
 			catch (Exception lpexException)
 			{
-				PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Error Occured in method PELNETOScheduler::GetTheSchedules(). Error :  " + lpexException.Message, System.Diagnostics.EventLogEntryType.Error, (int)LogEvents.TechnicalError);
+				PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method PELNETOScheduler::GetTheSchedules(). Error :  " + lpexException.Message, System.Diagnostics.EventLogEntryType.Error, (int)LogEvents.TechnicalError);
 			}
 
 			// On failure, this returns the entries collected so far, which may be empty.

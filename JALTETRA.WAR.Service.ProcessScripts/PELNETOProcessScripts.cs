@@ -65,7 +65,7 @@ namespace JALTETRA.WAR.Service.ProcessScripts
             catch (Exception ex)
             {
                 ZENRENOLog.Log("PELNETOProcessScripts::StartAudit: Error occured while starting ProcessScripts audit thread. Exception : " + ex.Message, System.Diagnostics.TraceLevel.Verbose);
-                PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Error Occured in method PELNETOProcessScripts::StartAudit(). Error :  " + ex.Message, EventLogEntryType.Error, 5005);
+                PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method PELNETOProcessScripts::StartAudit(). Error :  " + ex.Message, EventLogEntryType.Error, PELNETOHelper.UIFERRORID);
                 // If the thread cannot start, the service is unregistered through StopAudit rather
                 // than left registered and idle.
                 StopAudit();
@@ -103,7 +103,7 @@ namespace JALTETRA.WAR.Service.ProcessScripts
                         mudosch.Status = BLEnumStatus.UnProcessed;
                         boolgood = true;
                         mudosch.LastExecutionDateTime = DateTime.Now;
-                        PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Starting to execute the Schedule: " + mudosch.SchID + " at " + mudosch.LastExecutionDateTime.ToString(), EventLogEntryType.Information, 5051);
+                        PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Starting to execute the Schedule: " + mudosch.SchID + " at " + mudosch.LastExecutionDateTime.ToString(), EventLogEntryType.Information, 5051);
                         ludousuiteplanlist.Add(mudosch);
                         mudoData.UpdateXMLFile(mstrFilepath, ludousuiteplanlist);
                         ludousuiteplanlist.Clear();
@@ -193,7 +193,7 @@ namespace JALTETRA.WAR.Service.ProcessScripts
                         // Measured from the start time recorded above. For example, a start at
                         // 10:00:00 and an end at 10:01:30 gives 1.5 minutes.
                         TimeSpan mudotime = DateTime.Now.Subtract( mudosch.LastExecutionDateTime);
-                        PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Completed the Schedule: " + mudosch.SchID + " in " + mudotime.TotalMinutes.ToString() + " minutes.", EventLogEntryType.Information, 5052);
+                        PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Completed the Schedule: " + mudosch.SchID + " in " + mudotime.TotalMinutes.ToString() + " minutes.", EventLogEntryType.Information, 5052);
                         ludousuiteplanlist.Add(mudosch);
                         mudosch = null;
                     }
@@ -205,7 +205,7 @@ namespace JALTETRA.WAR.Service.ProcessScripts
                 catch (Exception ex)
                 {
                     ZENRENOLog.Log("PELNETOProcessScripts::ProcessThread: Error occured: Exception : " + ex.Message, System.Diagnostics.TraceLevel.Verbose);
-                    PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Error Occured in method PELNETOProcessScripts::ProcessThread(). Error :  " + ex.Message, EventLogEntryType.Error, 5005);
+                    PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method PELNETOProcessScripts::ProcessThread(). Error :  " + ex.Message, EventLogEntryType.Error, PELNETOHelper.UIFERRORID);
                     // A schedule whose run broke off is recorded as failed, not left UnProcessed.
                     if (mudoSchedule.Status == BLEnumStatus.UnProcessed)
                     {
@@ -231,7 +231,7 @@ namespace JALTETRA.WAR.Service.ProcessScripts
             }
             catch (Exception ex)
             {
-                PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Error Occured in method PELNETOProcessScripts::StopAudit(). Error :  " + ex.Message, EventLogEntryType.Error, 5005);
+                PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method PELNETOProcessScripts::StopAudit(). Error :  " + ex.Message, EventLogEntryType.Error, PELNETOHelper.UIFERRORID);
                
             }
         }
@@ -294,7 +294,7 @@ namespace JALTETRA.WAR.Service.ProcessScripts
                             }
                             catch (Exception ex)
                             {
-                                PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Error while trying to stop Execution. Method PELNETOProcessScripts::Output_DataAdded(). Error :  " + ex.Message, EventLogEntryType.Error, 5005);
+                                PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error while trying to stop Execution. Method PELNETOProcessScripts::Output_DataAdded(). Error :  " + ex.Message, EventLogEntryType.Error, PELNETOHelper.UIFERRORID);
                                 ZENRENOLog.Log("BLBSP::Output_DataAdded: Error while trying to stop Execution. Exception: " + ex.ToString(), TraceLevel.Error);
                             }
                         }
@@ -362,7 +362,7 @@ namespace JALTETRA.WAR.Service.ProcessScripts
                     catch (Exception ex)
                     {
                         ZENRENOLog.Log("BLBSP::SendMessage: Error while trying to send message. Exception: " + ex.ToString(), TraceLevel.Error);
-                        PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Error Occured in method PELNETOProcessScripts::Output_DataAdded(). Error :  " + ex.Message, EventLogEntryType.Error, 5005);
+                        PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method PELNETOProcessScripts::Output_DataAdded(). Error :  " + ex.Message, EventLogEntryType.Error, PELNETOHelper.UIFERRORID);
                         // Overwrites the output line so that the waiting thread reads the text as
                         // a failure after the pipeline is stopped.
                         mstrmsgtoSend = "Error while trying to send message.";
@@ -411,7 +411,7 @@ namespace JALTETRA.WAR.Service.ProcessScripts
             }
             catch (Exception ex)
             {
-                PELNETOEventLogStatusWriter.WriteEntry("LT WAR", "Error Occured in method PELNETOProcessScripts::Powershell_InvocationStateChanged(). Error :  " + ex.Message, EventLogEntryType.Error, 5005);
+                PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method PELNETOProcessScripts::Powershell_InvocationStateChanged(). Error :  " + ex.Message, EventLogEntryType.Error, PELNETOHelper.UIFERRORID);
             }
         }
 

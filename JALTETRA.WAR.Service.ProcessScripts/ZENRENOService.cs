@@ -44,7 +44,7 @@ namespace JALTETRA.WAR.Service.ProcessScripts
             }
             catch (Exception ex)
             {
-                PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method ZENRENOService::OnStart(). Error :  " + ex.Message, EventLogEntryType.Error, 5005);
+                PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method ZENRENOService::OnStart(). Error :  " + ex.Message, EventLogEntryType.Error, PELNETOHelper.UIFERRORID);
             }
         }
 
@@ -62,7 +62,7 @@ namespace JALTETRA.WAR.Service.ProcessScripts
             }
             catch (Exception ex)
             {
-                PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method ZENRENOService::ApplyFileCreated(). Error :  " + ex.Message, EventLogEntryType.Error, 5005);
+                PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method ZENRENOService::ApplyFileCreated(). Error :  " + ex.Message, EventLogEntryType.Error, PELNETOHelper.UIFERRORID);
             }
         }
 
