@@ -24,7 +24,7 @@ using Xunit;
 namespace JALTETRA.Tests
 {
     /// <summary>
-    /// Jobs C1-C11: the configuration program's real forms in windows (under xvfb-run), driven
+    /// The configuration program's real forms in windows (under xvfb-run), driven
     /// through their toolbar buttons, list items, grid rows and dialog fields.
     /// </summary>
     public class ConfigureUITests
