@@ -747,7 +747,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             UltraDataBand band = Source.Band;
             UltraGridBand gridBand = DisplayLayout.BandsSerializer.Find(band.Key);
-            UltraGridOverride layout = DisplayLayout.Override;
+            UltraGridOverride layoutOverride = DisplayLayout.Override;
             view.Columns.Clear();
             List<DataGridViewColumn> order = new List<DataGridViewColumn>();
             List<int> positions = new List<int>();
@@ -783,11 +783,11 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 order[i].DisplayIndex = i;
             }
-            SelectType select = gridBand != null && gridBand.Override.SelectTypeRow != SelectType.Default ? gridBand.Override.SelectTypeRow : layout.SelectTypeRow;
+            SelectType select = gridBand != null && gridBand.Override.SelectTypeRow != SelectType.Default ? gridBand.Override.SelectTypeRow : layoutOverride.SelectTypeRow;
             view.ColumnHeadersVisible = gridBand == null || gridBand.ColHeadersVisible;
-            view.RowHeadersVisible = layout.RowSelectors != DefaultableBoolean.False;
-            view.SelectionMode = layout.CellClickAction == CellClickAction.RowSelect ? DataGridViewSelectionMode.FullRowSelect : DataGridViewSelectionMode.CellSelect;
-            view.EditMode = layout.CellClickAction == CellClickAction.EditAndSelectText ? DataGridViewEditMode.EditOnEnter : DataGridViewEditMode.EditOnKeystrokeOrF2;
+            view.RowHeadersVisible = layoutOverride.RowSelectors != DefaultableBoolean.False;
+            view.SelectionMode = layoutOverride.CellClickAction == CellClickAction.RowSelect ? DataGridViewSelectionMode.FullRowSelect : DataGridViewSelectionMode.CellSelect;
+            view.EditMode = layoutOverride.CellClickAction == CellClickAction.EditAndSelectText ? DataGridViewEditMode.EditOnEnter : DataGridViewEditMode.EditOnKeystrokeOrF2;
             view.MultiSelect = select == SelectType.Extended;
         }
 
