@@ -378,8 +378,7 @@ namespace Infragistics.Win.UltraWinListView
             showing = true;
             try
             {
-                UltraListViewStyle style = View;
-                view.CheckBoxes = (style == UltraListViewStyle.Details ? ViewSettingsDetails.CheckBoxStyle : ViewSettingsList.CheckBoxStyle) == CheckBoxStyle.CheckBox;
+                view.CheckBoxes = (View == UltraListViewStyle.Details ? ViewSettingsDetails.CheckBoxStyle : ViewSettingsList.CheckBoxStyle) == CheckBoxStyle.CheckBox;
                 view.BeginUpdate();
                 view.Items.Clear();
                 if (view.Columns.Count != SubItemColumns.Count + 1)
