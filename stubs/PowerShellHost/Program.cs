@@ -26,18 +26,18 @@ static class Program
         string line;
         while ((line = Console.In.ReadLine()) != null)
         {
-            string[] f = line.Split(' ');
-            if (f[0] == "S")
+            string[] fields = line.Split(' ');
+            if (fields[0] == "S")
             {
-                powershell.AddScript(Text(f[1]));
+                powershell.AddScript(Text(fields[1]));
             }
-            else if (f[0] == "C")
+            else if (fields[0] == "C")
             {
-                powershell.AddCommand(Text(f[1]));
+                powershell.AddCommand(Text(fields[1]));
             }
-            else if (f[0] == "P")
+            else if (fields[0] == "P")
             {
-                powershell.AddParameter(Text(f[1]), Convert.ChangeType(Text(f[3]), Enum.Parse<TypeCode>(f[2]), CultureInfo.InvariantCulture));
+                powershell.AddParameter(Text(fields[1]), Convert.ChangeType(Text(fields[3]), Enum.Parse<TypeCode>(fields[2]), CultureInfo.InvariantCulture));
             }
         }
         PSDataCollection<PSObject> output = new PSDataCollection<PSObject>();
