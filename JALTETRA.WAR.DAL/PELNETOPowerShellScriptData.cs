@@ -142,10 +142,10 @@ namespace JALTETRA.WAR.DAL
             BLEnumPSDataType enumDataType = BLEnumPSDataType.String;
             try
             {
-                if (pstrFileDetails.Contains(".PARAMETERS_START"))
+                if (pstrFileDetails.Contains(PELNETOHelper.PARAMETERSTARTTAG))
                 {
-                    intStartIndex = pstrFileDetails.IndexOf(".PARAMETERS_START") + 17;
-                    intEndIndex = pstrFileDetails.IndexOf(".PARAMETERS_END");
+                    intStartIndex = pstrFileDetails.IndexOf(PELNETOHelper.PARAMETERSTARTTAG) + PELNETOHelper.PARAMETERSTARTTAG.Length;
+                    intEndIndex = pstrFileDetails.IndexOf(PELNETOHelper.PARAMETERENDTAG);
                     pstrStartMarker = pstrFileDetails.Substring(intStartIndex, intEndIndex - intStartIndex);
                     pstrparams = pstrStartMarker.Split(',');
                     foreach (string pstrval in pstrparams)
