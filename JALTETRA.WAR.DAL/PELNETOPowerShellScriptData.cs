@@ -135,7 +135,7 @@ namespace JALTETRA.WAR.DAL
             ArrayList doParams = new ArrayList();
             string[] pstrparams = null;
             string[] pstrParam = null;
-            string pstrStartMarker = "";
+            string pstrParameterSection = "";
             int intStartIndex = 0;
             int intEndIndex = 0;
             TELLENORParameter doParam = null;
@@ -146,8 +146,8 @@ namespace JALTETRA.WAR.DAL
                 {
                     intStartIndex = pstrFileDetails.IndexOf(PELNETOHelper.PARAMETERSTARTTAG) + PELNETOHelper.PARAMETERSTARTTAG.Length;
                     intEndIndex = pstrFileDetails.IndexOf(PELNETOHelper.PARAMETERENDTAG);
-                    pstrStartMarker = pstrFileDetails.Substring(intStartIndex, intEndIndex - intStartIndex);
-                    pstrparams = pstrStartMarker.Split(',');
+                    pstrParameterSection = pstrFileDetails.Substring(intStartIndex, intEndIndex - intStartIndex);
+                    pstrparams = pstrParameterSection.Split(',');
                     foreach (string pstrval in pstrparams)
                     {
                         pstrParam = pstrval.Split('|');
