@@ -225,7 +225,7 @@ namespace JALTETRA.WAR.DAL
         /// <returns></returns>
         public bool UpdateXMLFile(string pstrFileName, ArrayList pudoSchedules)
         {
-            bool pstauts = false;
+            bool blnStatus = false;
             if (!File.Exists(pstrFileName.Replace(".xml", ".cfg")))
                 return false;
 
@@ -264,18 +264,18 @@ namespace JALTETRA.WAR.DAL
                     element = (XmlElement)element.NextSibling;
                 }
                 PELNETOTripleDESProvider.EncryptFile(xmlDoc, pstrFileName.Replace(".xml", ".cfg"), Guid.Parse(CipherKey));
-                pstauts = true;
+                blnStatus = true;
             }
             catch (Exception oex)
             {
-                pstauts = false;
+                blnStatus = false;
                 PELNETOEventLogStatusWriter.WriteEntry(BLCConfigurationConstants.EVENTSOURCENAME, "Error Occured in method PELNETOSchedulesData::UpdateXMLFile(). Error :  " + oex.Message, EventLogEntryType.Error, (int)BLEnumLogMessageID.ApplicationException);
             }
             finally
             {
                 xmlDoc = null;
             }
-            return pstauts;
+            return blnStatus;
         }
         #endregion
     }
