@@ -19,9 +19,7 @@ namespace JALTETRA.WAR.DAL
         {
             FileInfo firstFile = (FileInfo)pobjFirst;
             FileInfo secondFile = (FileInfo)pobjSecond;
-            DateTime firstCreation = firstFile.CreationTime;
-            DateTime secondCreation = secondFile.CreationTime;
-            return DateTime.Compare(firstCreation, secondCreation);
+            return DateTime.Compare(firstFile.CreationTime, secondFile.CreationTime);
         }
         #endregion
     }

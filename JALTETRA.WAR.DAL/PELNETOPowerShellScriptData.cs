@@ -35,9 +35,8 @@ namespace JALTETRA.WAR.DAL
             {
                 DirectoryInfo dirInfo = new DirectoryInfo(pstrPath);
                 FileInfo[] fileInfo = dirInfo.GetFiles("*.ps1");
-                IComparer dcFileDate = new CompareFileByDate();
 
-                Array.Sort(fileInfo, dcFileDate);
+                Array.Sort(fileInfo, new CompareFileByDate());
 
                 int count = 0;
 
@@ -85,8 +84,7 @@ namespace JALTETRA.WAR.DAL
             try
             {
                 System.Text.Encoding enc = GetEncoding(pstrFilename);
-                string lstrscriptcontent = System.IO.File.ReadAllText(pstrFilename, enc);
-                return lstrscriptcontent;
+                return System.IO.File.ReadAllText(pstrFilename, enc);
             }
             catch (Exception ex)
             {

@@ -42,8 +42,7 @@ namespace JALTETRA.WAR.DAL
                     PELNETOEventLogStatusWriter.WriteEntry(BLCConfigurationConstants.EVENTSOURCENAME,"Error Occured in method PELNETOSchedulesData::PELNETOSchedulesData::GetSchedulesData(). Error :  " + ex.Message, EventLogEntryType.Error, (int)BLEnumLogMessageID.ApplicationException);
                     return null;
                 }
-                XmlElement root = xmlDoc.DocumentElement;
-                XmlElement element = root;
+                XmlElement element = xmlDoc.DocumentElement;
                 TELLENORSchedule doSchedule = null;
                 XmlNodeList Schedulelist;
                 while (element != null)
@@ -232,8 +231,7 @@ namespace JALTETRA.WAR.DAL
             XmlDocument xmlDoc = new XmlDocument();
             try {
                 xmlDoc = PELNETOTripleDESProvider.DecryptFile(pstrFileName.Replace(".xml", ".cfg"), Guid.Parse(CipherKey));
-                XmlElement root = xmlDoc.DocumentElement;
-                XmlElement element = root;
+                XmlElement element = xmlDoc.DocumentElement;
                 while (element != null)
                 {
                     XmlNodeList Schedulelist = element.GetElementsByTagName(BLCConfigurationConstants.TAGSCHEDULENAME);

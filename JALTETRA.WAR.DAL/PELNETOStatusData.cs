@@ -33,8 +33,7 @@ namespace JALTETRA.WAR.DAL
             try
             {
                 xmlDoc.Load(pstrFilePath);
-                XmlElement root = xmlDoc.DocumentElement;
-                XmlElement element = root;
+                XmlElement element = xmlDoc.DocumentElement;
                 TELLENORStatus doSchedule = null;
                 while (element != null)
                 {
