@@ -177,12 +177,12 @@ namespace JALTETRA.WAR.Controller
         {
             try
             {
-                ArrayList selectedLocations = _ISchview.GetSelectedSchedules();
-                foreach (Int32 selectedLocation in selectedLocations)
+                ArrayList selectedScheduleIds = _ISchview.GetSelectedSchedules();
+                foreach (Int32 selectedScheduleId in selectedScheduleIds)
                 {
                     foreach (TELLENORSchedule sch in _Schedules)
                     {
-                        if (sch.SchID == selectedLocation)
+                        if (sch.SchID == selectedScheduleId)
                         {
                             // Only the first schedule with a given ID is removed, so duplicate IDs
                             // leave copies behind.
@@ -209,12 +209,12 @@ namespace JALTETRA.WAR.Controller
         {
             try
             {
-                ArrayList selectedLocations = _ISchview.GetSelectedSchedules();
-                foreach (Int32 selectedLocation in selectedLocations)
+                ArrayList selectedScheduleIds = _ISchview.GetSelectedSchedules();
+                foreach (Int32 selectedScheduleId in selectedScheduleIds)
                 {
                     foreach (TELLENORSchedule sch in _Schedules)
                     {
-                        if (sch.SchID == selectedLocation)
+                        if (sch.SchID == selectedScheduleId)
                         {
                             TELLENORSchedule newSch = new TELLENORSchedule();
                             // The ID is computed from the list, which already holds the copies
