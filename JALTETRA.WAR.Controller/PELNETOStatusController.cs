@@ -11,7 +11,7 @@ namespace JALTETRA.WAR.Controller
     /// </summary>
     public class PELNETOStatusController
     {
-        private IStatusView  _IStatusiew;
+        private IStatusView  _IStatusview;
         private IList _Status;
         private TELLENORStatus _selectedStatus;
 
@@ -19,7 +19,7 @@ namespace JALTETRA.WAR.Controller
         {
             try
             {
-                _IStatusiew = pstatusview;
+                _IStatusview = pstatusview;
                 _Status = pStatus;
                 pstatusview.SetController(this);
             }
@@ -60,7 +60,7 @@ namespace JALTETRA.WAR.Controller
             {
                  foreach (TELLENORStatus sta in _Status)
                 {
-                    _IStatusiew.AddStatusToGrid(sta);
+                    _IStatusview.AddStatusToGrid(sta);
                 }
             }
             catch (Exception ex)
