@@ -103,14 +103,14 @@ namespace JALTETRA.WAR.Controller
         /// </summary>
         public ArrayList GetSelectedParameters()
         {
-            ArrayList pstralldetails = new ArrayList();
+            ArrayList dolParameters = new ArrayList();
             try
             {
                 foreach (TELLENORPowerShellScript pwrshellscripts in PwrShellScripts)
                 {
                     foreach (TELLENORParameter parameter in pwrshellscripts.PSParameters)
                     {
-                        pstralldetails.Add(parameter);
+                        dolParameters.Add(parameter);
                     }
                 }
             }
@@ -119,7 +119,7 @@ namespace JALTETRA.WAR.Controller
                 JALTETRA.WAR.Helper.PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Error Occured in method PELNETOScheduleController:: GetSelectedParameters(). Error :  " + ex.Message, System.Diagnostics.EventLogEntryType.Error, PELNETOHelper.UIFERRORID); 
             }
 
-            return pstralldetails;
+            return dolParameters;
         }
 
         /// <summary>
