@@ -75,8 +75,7 @@ namespace JALTETRA.WAR.Controller
                  // The folder and the file name are joined with the platform's separator.
                  string FilePath = System.IO.Path.Combine(pstrFilePath, pstrFilename);
                  System.Text.Encoding enc = GetEncoding(FilePath);
-                 string output = System.IO.File.ReadAllText(FilePath, enc);
-                 return output;
+                 return System.IO.File.ReadAllText(FilePath, enc);
              }
              catch (Exception ex)
              {
