@@ -94,8 +94,7 @@ namespace JALTETRA.WAR.Helper
         {
             try
             {
-                string fullName = pstrFileName;
-                FileStream fs = File.Create(fullName);
+                FileStream fs = File.Create(pstrFileName);
                 fs.Close();
                 return true;
             }
@@ -117,8 +116,7 @@ namespace JALTETRA.WAR.Helper
                 string strFinalFileName = Path.Combine(pstrFilePath, pstrFilename);
                 // The file is opened once to sniff its byte order mark and again to read it.
                 System.Text.Encoding enc = PELNETOHelper.GetEncoding(strFinalFileName);
-                string strFileContents = System.IO.File.ReadAllText(strFinalFileName, enc);
-                return strFileContents;
+                return System.IO.File.ReadAllText(strFinalFileName, enc);
             }
             catch (Exception ex)
             {
