@@ -79,10 +79,9 @@ namespace JALTETRA.WAR.Helper
 
             if(mintTraceLogLifeTime > 0)
             {
-                TimerCallback TCbck = new TimerCallback(TraceLogTimer);
                 // The same value is both the first delay and the period, so the first rotation
                 // comes one full period after startup.
-                mobjTimer = new Timer(TCbck,null,mintTraceLogLifeTime,mintTraceLogLifeTime);
+                mobjTimer = new Timer(new TimerCallback(TraceLogTimer),null,mintTraceLogLifeTime,mintTraceLogLifeTime);
             }
         }
 
@@ -316,8 +315,7 @@ namespace JALTETRA.WAR.Helper
             {
                 if(mobjTimer == null)
                 {
-                    TimerCallback TCbck = new TimerCallback(TraceLogTimer);
-                    mobjTimer = new Timer(TCbck,null,mintTraceLogLifeTime,mintTraceLogLifeTime);
+                    mobjTimer = new Timer(new TimerCallback(TraceLogTimer),null,mintTraceLogLifeTime,mintTraceLogLifeTime);
                 }
                 else
                 {
