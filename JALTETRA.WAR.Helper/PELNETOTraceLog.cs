@@ -200,8 +200,8 @@ namespace JALTETRA.WAR.Helper
             {
                 // An unreadable or missing file jumps to the outer catch and keeps the current
                 // level and lifetime.
-                xmlDoc.Load(Path.Combine(strAppPath, "ZENRENOService.exe.config"));
-                PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE,Path.Combine(strAppPath, "ZENRENOService.exe.config"), System.Diagnostics.EventLogEntryType.Information, 5000);
+                xmlDoc.Load(Path.Combine(strAppPath, ZENRENOLog.Process_CONFIG_FILE_NAME));
+                PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE,Path.Combine(strAppPath, ZENRENOLog.Process_CONFIG_FILE_NAME), System.Diagnostics.EventLogEntryType.Information, 5000);
                 try
                 {
                     System.Xml.XmlNode xmlNodeAppSettings = xmlDoc.SelectSingleNode("configuration/appSettings");
