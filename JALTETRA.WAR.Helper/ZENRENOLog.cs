@@ -71,13 +71,13 @@ namespace JALTETRA.WAR.Helper
             {
                 if (Directory.Exists(strAppPath))
                 {
-                    FileSystemWatcher oREFILEWatcher = null;
+                    FileSystemWatcher oConfigFileWatcher = null;
                     // The watcher is kept in a field and never disposed.
-                    oREFILEWatcher = new FileSystemWatcher(strAppPath, Process_CONFIG_FILE_NAME);
-                    mobjConfigWatcher = oREFILEWatcher;
-                    oREFILEWatcher.NotifyFilter = NotifyFilters.FileName | NotifyFilters.LastWrite;
-                    oREFILEWatcher.EnableRaisingEvents = true;
-                    oREFILEWatcher.Changed += new FileSystemEventHandler(ReadConfigSettings);
+                    oConfigFileWatcher = new FileSystemWatcher(strAppPath, Process_CONFIG_FILE_NAME);
+                    mobjConfigWatcher = oConfigFileWatcher;
+                    oConfigFileWatcher.NotifyFilter = NotifyFilters.FileName | NotifyFilters.LastWrite;
+                    oConfigFileWatcher.EnableRaisingEvents = true;
+                    oConfigFileWatcher.Changed += new FileSystemEventHandler(ReadConfigSettings);
                     blnStatus = true;
                 }
                 else
