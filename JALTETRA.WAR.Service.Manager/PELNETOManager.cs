@@ -13,7 +13,7 @@ namespace JALTETRA.WAR.Service.Manager
     {
         #region Declaration
         //Timer handling class reference.
-        PELNETOScheduler mudoreader;
+        PELNETOScheduler mudoScheduler;
         
         //Used to stop the activities.
         private bool mblnCanSendEventsToConsumer = true;
@@ -80,9 +80,9 @@ namespace JALTETRA.WAR.Service.Manager
                 mmreEventsCanBeSentToConsumerNotification.Reset();
 
                 //Stop the schedule thread
-                mudoreader.Stop();
+                mudoScheduler.Stop();
 
-                // This line is reached only after mudoreader.Stop has returned, which waits for
+                // This line is reached only after mudoScheduler.Stop has returned, which waits for
                 // the scheduler thread if it was running.
                 ZENRENOLog.Log("PELNETOManager::StopSendingEventsToConsumers: Exiting the method", TraceLevel.Verbose);
             }
@@ -104,10 +104,10 @@ namespace JALTETRA.WAR.Service.Manager
             {
                 // The scheduler keeps this same ArrayList instance, so the list passed to the
                 // constructor is the one it edits and removes expired entries from.
-                mudoreader = new PELNETOScheduler(mudoSchedule, mareNotifyNewSchedulesAvailable);
+                mudoScheduler = new PELNETOScheduler(mudoSchedule, mareNotifyNewSchedulesAvailable);
 
                 //Start Scheduling.
-                mudoreader.Start(mudoEventsAvailableList, pareNotifyMeEventsAvailable);
+                mudoScheduler.Start(mudoEventsAvailableList, pareNotifyMeEventsAvailable);
             }
             catch (Exception lpexException)
             {
@@ -127,7 +127,7 @@ namespace JALTETRA.WAR.Service.Manager
             try
             {
                 //Assign the new Schedules
-                mudoreader.SchSchedule = pudoSchedule;
+                mudoScheduler.SchSchedule = pudoSchedule;
 
                 //Notify that new Schedules are available
                 mareNotifyNewSchedulesAvailable.Set();
