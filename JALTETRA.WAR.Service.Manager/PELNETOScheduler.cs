@@ -269,9 +269,7 @@ namespace JALTETRA.WAR.Service.Manager
 						{
 							// This computes a one-hour timeout. A new list or a stop request wakes
 							// the thread earlier, because both signal the first handle.
-							DateTime ltst = DateTime.Now;
-							DateTime ltet= ltst.AddHours(1);
-							loTimeSpan = ltet.Subtract(DateTime.Now);
+							loTimeSpan = DateTime.Now.AddHours(1).Subtract(DateTime.Now);
 
 							//Wait for one hour 
 							WaitHandle.WaitAny( mwhTheNewSchedulesAvailableOrNotifySchedulestoExecute,loTimeSpan, false );
