@@ -661,12 +661,12 @@ namespace JALTETRA.WAR.Service.Manager
 			{
 				// The strict less-than keeps the first of several equal times. GetTheSchedules
 				// then collects all entries with that time.
-				foreach (TELLENORSchedule lomSchedule in mudoSchSchedule)
+				foreach (TELLENORSchedule loTempSchedule in mudoSchSchedule)
 				{
-					if (lomSchedule.NextExecutionDateTime < ldtNextExecutionDateTime)
+					if (loTempSchedule.NextExecutionDateTime < ldtNextExecutionDateTime)
 					{
-						loMSchedule = lomSchedule;
-						ldtNextExecutionDateTime = lomSchedule.NextExecutionDateTime;
+						loMSchedule = loTempSchedule;
+						ldtNextExecutionDateTime = loTempSchedule.NextExecutionDateTime;
 					}
 				}
 			}
