@@ -262,8 +262,7 @@ namespace JALTETRA.WAR.Service.ProcessScripts
                 PSDataCollection<PSObject> output = (PSDataCollection<PSObject>)sender;
                 // Iterate over new items in the data buffer
                 // and send the 'ToString' content for each
-                Collection<PSObject> vXML = output.ReadAll();
-                foreach (PSObject obj in vXML)
+                foreach (PSObject outputItem in output.ReadAll())
                 {
                     mintNumberofRecords = mintNumberofRecords + 1;
                     // Throttle: every 101 output records, the handler sleeps 50 ms so the log
@@ -274,7 +273,7 @@ namespace JALTETRA.WAR.Service.ProcessScripts
                         Thread.Sleep(50);
                         mintNumberofRecords = 0;
                     }
-                    mstrmsgtoSend = obj.ToString();
+                    mstrmsgtoSend = outputItem.ToString();
                     // Output lines that begin with "Error" are not forwarded. They stay in
                     // mstrmsgtoSend, so an error line written by a script can mark that script as
                     // failed.
