@@ -75,7 +75,7 @@ namespace JALTETRA.WAR.Service.ProcessScripts
         }
       private void ProcessThread()
       {
-            ArrayList ludousuiteplanlist = new ArrayList();
+            ArrayList ludoScheduleList = new ArrayList();
             bool boolgood=true;
             ZENRENOLog.Log("PELNETOProcessScripts::ProcessThread: Entering the method", System.Diagnostics.TraceLevel.Verbose);
 
@@ -104,9 +104,9 @@ namespace JALTETRA.WAR.Service.ProcessScripts
                         boolgood = true;
                         mudosch.LastExecutionDateTime = DateTime.Now;
                         PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Starting to execute the Schedule: " + mudosch.SchID + " at " + mudosch.LastExecutionDateTime.ToString(), EventLogEntryType.Information, 5051);
-                        ludousuiteplanlist.Add(mudosch);
-                        mudoData.UpdateXMLFile(mstrFilepath, ludousuiteplanlist);
-                        ludousuiteplanlist.Clear();
+                        ludoScheduleList.Add(mudosch);
+                        mudoData.UpdateXMLFile(mstrFilepath, ludoScheduleList);
+                        ludoScheduleList.Clear();
                         // SendMessage reads the target server, port and protocol from
                         // mudoSchedule, so it must be set before the scripts start producing
                         // output.
@@ -194,13 +194,13 @@ namespace JALTETRA.WAR.Service.ProcessScripts
                         // 10:00:00 and an end at 10:01:30 gives 1.5 minutes.
                         TimeSpan mudotime = DateTime.Now.Subtract( mudosch.LastExecutionDateTime);
                         PELNETOEventLogStatusWriter.WriteEntry(PELNETOHelper.WARSOURCE, "Completed the Schedule: " + mudosch.SchID + " in " + mudotime.TotalMinutes.ToString() + " minutes.", EventLogEntryType.Information, 5052);
-                        ludousuiteplanlist.Add(mudosch);
+                        ludoScheduleList.Add(mudosch);
                         mudosch = null;
                     }
                     // Writes all schedules finished in this batch at once. When the loop exits
                     // because a stop was requested, the list may be empty.
-                    mudoData.UpdateXMLFile(mstrFilepath, ludousuiteplanlist);
-                    ludousuiteplanlist.Clear();
+                    mudoData.UpdateXMLFile(mstrFilepath, ludoScheduleList);
+                    ludoScheduleList.Clear();
                 }
                 catch (Exception ex)
                 {
@@ -210,9 +210,9 @@ namespace JALTETRA.WAR.Service.ProcessScripts
                     if (mudoSchedule.Status == BLEnumStatus.UnProcessed)
                     {
                         mudoSchedule.Status = BLEnumStatus.Failed;
-                        ludousuiteplanlist.Add(mudoSchedule);
-                        mudoData.UpdateXMLFile(mstrFilepath, ludousuiteplanlist);
-                        ludousuiteplanlist.Clear();
+                        ludoScheduleList.Add(mudoSchedule);
+                        mudoData.UpdateXMLFile(mstrFilepath, ludoScheduleList);
+                        ludoScheduleList.Clear();
                     }
                 }
             }
