@@ -462,7 +462,7 @@ namespace JALTETRA.WAR.Configure.UI
                     case "RunNow":
                         // RunNow, Delete and Refresh act on WAR.xml, Apply uses Apply.cfg, and the
                         // watcher reacts to WAR.cfg.
-                        _mudoSCHController.RunNow(Path.Combine(mstrSMFPath + "config", "WAR.xml"));
+                        _mudoSCHController.RunNow(Path.Combine(mstrSMFPath + "config", PELNETOHelper.CONFIGFILENAME));
                         System.Threading.Thread.Sleep(10);
                         ClickApply();
                         break;
@@ -492,14 +492,14 @@ namespace JALTETRA.WAR.Configure.UI
                         }
                         break;
                     case "Delete":
-                        _mudoSCHController.DeleteSchedules(Path.Combine(mstrSMFPath + "config", "WAR.xml"));
+                        _mudoSCHController.DeleteSchedules(Path.Combine(mstrSMFPath + "config", PELNETOHelper.CONFIGFILENAME));
                         break;
 
                     case "Exit":
                         Application.Exit();
                         break;
                     case "Refresh":
-                        _mudoSCHController.LoadSCHView(Path.Combine(mstrSMFPath + "config", "WAR.xml"));
+                        _mudoSCHController.LoadSCHView(Path.Combine(mstrSMFPath + "config", PELNETOHelper.CONFIGFILENAME));
                         break;
                     case "ViewDetails":
                         // The panel and its splitter are hidden and shown together, so that no
@@ -546,7 +546,7 @@ namespace JALTETRA.WAR.Configure.UI
         {
             try
             {
-                if (_mudoSCHController.ApplyClicked(Path.Combine(mstrSMFPath + "config", "Apply.cfg")))
+                if (_mudoSCHController.ApplyClicked(Path.Combine(mstrSMFPath + "config", PELNETOHelper.APPLYFILE)))
                 {
                     ultStatusBar.Text = "Successfully applied the changes.";
                 }
@@ -569,7 +569,7 @@ namespace JALTETRA.WAR.Configure.UI
                 // Only files named WAR.cfg in the config folder or its subfolders are watched, and
                 // only last-write changes are reported. If the folder does not exist the
                 // constructor throws, and mWatcher keeps its old value.
-                mWatcher = new FileSystemWatcher(pstrPath, "WAR.cfg");
+                mWatcher = new FileSystemWatcher(pstrPath, PELNETOHelper.ENCRYPTEDCONFIGFILENAME);
                 mWatcher.NotifyFilter = (NotifyFilters.LastWrite);
                 mWatcher.Changed += new FileSystemEventHandler(FileChanged);
                 mWatcher.Created += new FileSystemEventHandler(FileCreated);
@@ -633,7 +633,7 @@ namespace JALTETRA.WAR.Configure.UI
             {
                 // This reloads straight from the watcher's thread, with none of the 2 second
                 // throttle that Changed has.
-                _mudoSCHController.LoadSCHView(Path.Combine(mstrSMFPath + "config", "WAR.xml"));
+                _mudoSCHController.LoadSCHView(Path.Combine(mstrSMFPath + "config", PELNETOHelper.CONFIGFILENAME));
             }
             catch (Exception ex)
             {
@@ -666,7 +666,7 @@ namespace JALTETRA.WAR.Configure.UI
             try
             {
                 _mudoPSCController.LoadPSCView();
-                _mudoSCHController.LoadSCHView(Path.Combine(mstrSMFPath + "config", "WAR.xml"));
+                _mudoSCHController.LoadSCHView(Path.Combine(mstrSMFPath + "config", PELNETOHelper.CONFIGFILENAME));
             }
             catch (Exception ex)
             {
@@ -676,7 +676,7 @@ namespace JALTETRA.WAR.Configure.UI
 
         private void backgroundWorker2_DoWork(object sender, DoWorkEventArgs e)
         {
-            _mudoSCHController.LoadSCHView(Path.Combine(mstrSMFPath + "config", "WAR.xml"));
+            _mudoSCHController.LoadSCHView(Path.Combine(mstrSMFPath + "config", PELNETOHelper.CONFIGFILENAME));
         }
     }
 }

@@ -242,7 +242,7 @@ namespace JALTETRA.WAR.Configure.UI
                 // The schedule is appended to the list before the controller writes the file.
                 mudoSchedules.Add(mudoSchedule);
                 
-                _mudoSCHController.Save(System.IO.Path.Combine(mstrSMFPath + "config", "WAR.xml"));
+                _mudoSCHController.Save(System.IO.Path.Combine(mstrSMFPath + "config", PELNETOHelper.CONFIGFILENAME));
             }
             catch (Exception ex)
             {
