@@ -94,7 +94,7 @@ namespace JALTETRA.WAR.Configure.UI
         private string GetSelectedPowerShellScriptsNames()
         {
             string aStr = "";
-            foreach (TELLENORPowerShellScript pwrshell in (ArrayList)_mudoSCHController.PwrShellScripts)
+            foreach (TELLENORPowerShellScript pwrshell in _mudoSCHController.PwrShellScripts)
             {
                 aStr += pwrshell.PSCName +",";
             }
@@ -203,7 +203,7 @@ namespace JALTETRA.WAR.Configure.UI
                 
                 // Builds new script and parameter objects that carry the grid values, rather than
                 // writing into the controller's script objects.
-                foreach (TELLENORPowerShellScript pwrshellscptTemp in (ArrayList)_mudoSCHController.PwrShellScripts)
+                foreach (TELLENORPowerShellScript pwrshellscptTemp in _mudoSCHController.PwrShellScripts)
                 {
                     ArrayList aDummyParaList=new ArrayList();
                     if(pwrshellscptTemp.PSParameters.Count>0)
@@ -345,7 +345,7 @@ namespace JALTETRA.WAR.Configure.UI
         private bool ValidateParameters()
         {
             bool blnValid = true;
-                foreach (TELLENORPowerShellScript pwrshellscptTemp in (ArrayList)_mudoSCHController.PwrShellScripts)
+                foreach (TELLENORPowerShellScript pwrshellscptTemp in _mudoSCHController.PwrShellScripts)
                 {
                 if (pwrshellscptTemp.PSParameters.Count > 0)
                 {
