@@ -59,7 +59,6 @@ namespace JALTETRA.WAR.Configure.UI
             Control.CheckForIllegalCrossThreadCalls = false;
             try
             {
-                UltraListViewItem ListViewItem;
                 // The sub item array is sized from the designer's columns. At least 4 are needed,
                 // because indices 0 to 3 are written below.
                 UltraListViewSubItem[] Subitems = new UltraListViewSubItem[lvwPSC.SubItemColumns.Count];
@@ -74,8 +73,7 @@ namespace JALTETRA.WAR.Configure.UI
                 // read SubItems[3].Value, and the check handler casts it back to
                 // TELLENORPowerShellScript.
                 Subitems[3].Value = PSC;
-                ListViewItem = new UltraListViewItem(PSC.PSCName, Subitems);
-                lvwPSC.Items.Add(ListViewItem);
+                lvwPSC.Items.Add(new UltraListViewItem(PSC.PSCName, Subitems));
             }
             catch (Exception ex)
             {
@@ -151,8 +149,7 @@ namespace JALTETRA.WAR.Configure.UI
                 // The text is rebuilt from scratch on every check change so that it lists only the
                 // scripts checked now.
                 txtSelected.Text = "";
-                ArrayList arrSelectedPSCs = GetSelectedPowerShellScripts();
-                foreach (TELLENORPowerShellScript PSC in arrSelectedPSCs)
+                foreach (TELLENORPowerShellScript PSC in GetSelectedPowerShellScripts())
                 {
                     txtSelected.Text = txtSelected.Text + PSC.PSCName + System.Environment.NewLine + System.Environment.NewLine + PSC.PSCAbout + "\n" + "****************************************" + "\n";
                 }
@@ -474,8 +471,7 @@ namespace JALTETRA.WAR.Configure.UI
 
                     case "Connect":
                         frmConnect objConnect = new frmConnect();
-                        DialogResult dlr = objConnect.ShowDialog();
-                        if (dlr == DialogResult.OK)
+                        if (objConnect.ShowDialog() == DialogResult.OK)
                         {
                             // The old watcher is removed before mstrSMFPath is overwritten, so
                             // only one watcher is live once the new one is created below.
@@ -612,8 +608,7 @@ namespace JALTETRA.WAR.Configure.UI
                 // With an accepted event at 0.0 s, events at 0.4 s and 1.9 s are dropped and one
                 // at 2.1 s reloads. The stamp starts at construction, so changes in the first 2
                 // seconds after the form is created are also dropped.
-                TimeSpan thisTimeDiff = DateTime.Now.Subtract(mudoSBFileChangedTime);
-                if (thisTimeDiff.TotalSeconds > 2)
+                if (DateTime.Now.Subtract(mudoSBFileChangedTime).TotalSeconds > 2)
                 {
                     // If the worker is still busy, RunWorkerAsync throws. The catch below logs it,
                     // and the timestamp is left unchanged, so the next event can try again.

@@ -184,7 +184,6 @@ namespace JALTETRA.WAR.Configure.UI
             TELLENORSchedule mudoSchedule = new TELLENORSchedule();
             try
             {
-                PELNETOHelper mudohelper=new PELNETOHelper();
                 // Schedules can be set to null through its setter. In that case a new list is
                 // created and the first ID is 1.
                 if (mudoSchedules == null)
@@ -210,12 +209,10 @@ namespace JALTETRA.WAR.Configure.UI
                      {
                      foreach (TELLENORParameter para in pwrshellscptTemp.PSParameters)
                      {
-                         TELLENORParameter aPara = new TELLENORParameter(para.Key, UpdatedParameter(para), para.PSDataType, para.KeyDisplay, para.KeyDescription);
-                         aDummyParaList.Add(aPara);
+                         aDummyParaList.Add(new TELLENORParameter(para.Key, UpdatedParameter(para), para.PSDataType, para.KeyDisplay, para.KeyDescription));
                      }
                      }
-                    TELLENORPowerShellScript aScript = new TELLENORPowerShellScript(pwrshellscptTemp.PSCName, pwrshellscptTemp.PSCDetails, pwrshellscptTemp.PSCAbout, pwrshellscptTemp.LastExecutionStatus, aDummyParaList);
-                    mudoPwrShellScrptsTemp.Add(aScript);
+                    mudoPwrShellScrptsTemp.Add(new TELLENORPowerShellScript(pwrshellscptTemp.PSCName, pwrshellscptTemp.PSCDetails, pwrshellscptTemp.PSCAbout, pwrshellscptTemp.LastExecutionStatus, aDummyParaList));
                 }
                 mudoSchedule.Pwrshellscripts = mudoPwrShellScrptsTemp;
                 mudoSchedule.Runtime = dtpTime.Value;
@@ -380,10 +377,9 @@ namespace JALTETRA.WAR.Configure.UI
             if (ultCmbFrequency.Text == (BLEnumFrequency.Single).ToString())
             {
                 DateTime aDateTime;
-                DateTime aDate = dtpDate.DateTime;
                 // The date comes from dtpDate and the time of day from dtpTime. For example, 11
                 // Jan 00:00 plus 14:30 gives 11 Jan 14:30.
-                aDateTime = aDate.Date + dtpTime.Value.TimeOfDay;
+                aDateTime = dtpDate.DateTime.Date + dtpTime.Value.TimeOfDay;
                 if (aDateTime>DateTime.Now)
                 {
                     blnTime = true;
