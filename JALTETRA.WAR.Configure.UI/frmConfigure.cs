@@ -253,30 +253,30 @@ namespace JALTETRA.WAR.Configure.UI
 
                 Infragistics.Win.UltraWinDataSource.UltraDataRowsCollection ChildRows_Band3 = ParentRow.GetChildRows("Band 3");
 
-                int rowIndex1 = 0;
+                int scriptRowIndex = 0;
                 // Rows must exist before they can be indexed, so the count is set to the number of
                 // scripts first.
                 ChildRows_Band3.SetCount(SCH.Pwrshellscripts.Count);
                 foreach (TELLENORPowerShellScript PSC in SCH.Pwrshellscripts)
                 {
-                    ChildRows_Band3[rowIndex1]["Script"] = PSC.PSCName.ToString();
-                    ChildRows_Band3[rowIndex1]["Status Details"] = PSC.LastExecutionStatus.ToString();
+                    ChildRows_Band3[scriptRowIndex]["Script"] = PSC.PSCName.ToString();
+                    ChildRows_Band3[scriptRowIndex]["Status Details"] = PSC.LastExecutionStatus.ToString();
                     // When PSParameters is null, Band 4 stays empty for that script.
                     if (PSC.PSParameters != null)
                     {
-                        Infragistics.Win.UltraWinDataSource.UltraDataRowsCollection ChildRows_Band4 = ChildRows_Band3[rowIndex1].GetChildRows("Band 4");
-                        int rowIndex2 = 0;
+                        Infragistics.Win.UltraWinDataSource.UltraDataRowsCollection ChildRows_Band4 = ChildRows_Band3[scriptRowIndex].GetChildRows("Band 4");
+                        int parameterRowIndex = 0;
                         ChildRows_Band4.SetCount(PSC.PSParameters.Count);
                         foreach (TELLENORParameter PSParameter in PSC.PSParameters)
                         {
-                            ChildRows_Band4[rowIndex2]["PSParameter"] = PSParameter.KeyDisplay.ToString();
-                            ChildRows_Band4[rowIndex2]["Value"] = PSParameter.Value.ToString();
-                            ChildRows_Band4[rowIndex2]["DataType"] = PSParameter.PSDataType.ToString();
-                            ChildRows_Band4[rowIndex2]["Key"] = PSParameter.Key.ToString();
-                            rowIndex2++;
+                            ChildRows_Band4[parameterRowIndex]["PSParameter"] = PSParameter.KeyDisplay.ToString();
+                            ChildRows_Band4[parameterRowIndex]["Value"] = PSParameter.Value.ToString();
+                            ChildRows_Band4[parameterRowIndex]["DataType"] = PSParameter.PSDataType.ToString();
+                            ChildRows_Band4[parameterRowIndex]["Key"] = PSParameter.Key.ToString();
+                            parameterRowIndex++;
                         }
                     }
-                    rowIndex1++;
+                    scriptRowIndex++;
                 }
                  
                 {
