@@ -1,7 +1,7 @@
 namespace JALTETRA.WAR.Configure.UI.Properties
 {
     /// <summary>
-    /// The project's resources. The art is missing (DESIGN.md), so the icon is a blank image.
+    /// The project's resources. The art is missing, so the icon is a blank image.
     /// </summary>
     internal static class Resources
     {
