@@ -6,7 +6,6 @@ using JALTETRA.WAR.Service.ProcessScripts;
 using System.Threading;
 using JALTETRA.WAR.Helper;
 using System.Management.Automation;
-using System.Collections.ObjectModel;
 using System.Management.Automation.Runspaces;
 using JALTETRA.WAR.Model;
 using JALTETRA.WAR.DAL;
